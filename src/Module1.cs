@@ -1,0 +1,1150 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal unsafe static ControllerMapping* eph(ControllerMapping* c)
+	{
+		*(sbyte*)((nint)c + 152L) = 1;
+		*(sbyte*)((nint)c + 172L) = 1;
+		*(sbyte*)((nint)c + 192L) = 1;
+		ButtonMapping* ptr = (ButtonMapping*)c;
+		ControllerMapping* ptr2 = (ControllerMapping*)((nint)c + 56L);
+		ControllerMapping* ptr3 = ptr2;
+		if ((nint)c != (nint)ptr3)
+		{
+			do
+			{
+				*(int*)ptr = -1;
+				*(int*)((nint)ptr + 4L) = 0;
+				ptr = (ButtonMapping*)((nint)ptr + 8L);
+			}
+			while ((nint)ptr != (nint)ptr3);
+		}
+		AxisMapping* ptr4 = (AxisMapping*)ptr2;
+		ControllerMapping* ptr5 = (ControllerMapping*)((nint)c + 104L);
+		ControllerMapping* ptr6 = ptr5;
+		if ((nint)ptr4 != (nint)ptr6)
+		{
+			do
+			{
+				*(int*)ptr4 = -1;
+				*(int*)((nint)ptr4 + 4L) = 0;
+				ptr4 = (AxisMapping*)((nint)ptr4 + 16L);
+			}
+			while ((nint)ptr4 != (nint)ptr6);
+		}
+		AxisMapping* ptr7 = (AxisMapping*)ptr5;
+		AxisMapping* ptr8 = (AxisMapping*)((nint)c + 152L);
+		if ((nint)ptr7 != (nint)ptr8)
+		{
+			do
+			{
+				*(int*)ptr7 = -1;
+				*(int*)((nint)ptr7 + 4L) = 0;
+				ptr7 = (AxisMapping*)((nint)ptr7 + 16L);
+			}
+			while ((nint)ptr7 != (nint)ptr8);
+		}
+		*(int*)((nint)c + 156L) = -1;
+		*(int*)((nint)c + 160L) = 0;
+		*(sbyte*)((nint)c + 168L) = 0;
+		*(int*)((nint)c + 164L) = 255;
+		*(int*)((nint)c + 176L) = -1;
+		*(int*)((nint)c + 180L) = 0;
+		*(sbyte*)((nint)c + 188L) = 0;
+		*(int*)((nint)c + 196L) = -1;
+		*(int*)((nint)c + 200L) = 0;
+		*(sbyte*)((nint)c + 208L) = 0;
+		return c;
+	}
+
+	internal unsafe static std.ay* epp(std.ay* c)
+	{
+		*(int*)((nint)c + 20L) = 15;
+		*(int*)((nint)c + 16L) = 0;
+		*(sbyte*)c = 0;
+		return c;
+	}
+
+	internal unsafe static std.ay* epp(std.ay* c, sbyte* _Ptr)
+	{
+		*(int*)((nint)c + 20L) = 15;
+		*(int*)((nint)c + 16L) = 0;
+		*(sbyte*)c = 0;
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0)
+		{
+			do
+			{
+				ptr = (sbyte*)((nint)ptr + 1);
+			}
+			while (*ptr != 0);
+		}
+		int num = (int)((nint)ptr - (nint)_Ptr);
+		eqr(c, _Ptr, (uint)num);
+		return c;
+	}
+
+	internal unsafe static std.ay* mdk(std.ay* c, std.ay* _Right)
+	{
+		*(int*)((nint)c + 20L) = 15;
+		*(int*)((nint)c + 16L) = 0;
+		*(sbyte*)c = 0;
+		eqr(c, _Right);
+		return c;
+	}
+
+	internal unsafe static void epq(std.ay* c)
+	{
+		if (16u <= *(uint*)((nint)c + 20L))
+		{
+			delete(*(void**)c);
+		}
+		*(int*)((nint)c + 20L) = 15;
+		*(int*)((nint)c + 16L) = 0;
+		*(sbyte*)c = 0;
+	}
+
+	internal unsafe static std.ed* dwz(std.ed* c)
+	{
+		*(int*)c = 0;
+		*(sbyte*)((nint)c + 4L) = 0;
+		return c;
+	}
+
+	internal unsafe static void epu(std.ei* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	{
+		if (_State != 0)
+		{
+			int num = *(int*)((nint)c + 12L) | _State;
+			int num2;
+			if (*(int*)((nint)c + 56L) == 0)
+			{
+				num2 = num | 4;
+			}
+			else
+			{
+				num2 = num;
+			}
+			eoq((std.ios_base*)c, num2, _Reraise);
+		}
+	}
+
+	internal unsafe static std.ej* epv(std.ei* c)
+	{
+		return *(std.ej**)((nint)c + 56L);
+	}
+
+	internal unsafe static std.az* dzf(std.az* c, char* _Ptr)
+	{
+		*(int*)((nint)c + 20L) = 7;
+		*(int*)((nint)c + 16L) = 0;
+		*(short*)c = 0;
+		char* ptr = _Ptr;
+		if (*(short*)_Ptr != 0)
+		{
+			do
+			{
+				ptr = (char*)((nint)ptr + 2);
+			}
+			while (*(short*)ptr != 0);
+		}
+		uint count = (uint)(int)((byte*)ptr - (byte*)_Ptr >> 1);
+		eay(c, _Ptr, count);
+		return c;
+	}
+
+	internal unsafe static std.ay* eqr(std.ay* c, std.ay* _Right)
+	{
+		if ((nint)c != (nint)_Right)
+		{
+			if (16u <= *(uint*)((nint)c + 20L))
+			{
+				delete(*(void**)c);
+			}
+			*(int*)((nint)c + 20L) = 15;
+			*(int*)((nint)c + 16L) = 0;
+			*(sbyte*)c = 0;
+			if (*(uint*)((nint)_Right + 20L) < 16u)
+			{
+				memmove(c, _Right, (uint)(*(int*)((nint)_Right + 16L) + 1));
+			}
+			else
+			{
+				*(int*)c = *(int*)_Right;
+				*(int*)_Right = 0;
+			}
+			*(int*)((nint)c + 16L) = *(int*)((nint)_Right + 16L);
+			*(int*)((nint)c + 20L) = *(int*)((nint)_Right + 20L);
+			*(int*)((nint)_Right + 16L) = 0;
+			*(int*)((nint)_Right + 20L) = 0;
+		}
+		return c;
+	}
+
+	internal unsafe static std.ay* eqr(std.ay* c, sbyte* _Ptr)
+	{
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0)
+		{
+			do
+			{
+				ptr = (sbyte*)((nint)ptr + 1);
+			}
+			while (*ptr != 0);
+		}
+		int num = (int)((nint)ptr - (nint)_Ptr);
+		return eqr(c, _Ptr, (uint)num);
+	}
+
+	internal unsafe static uint eqs(std.ay* c)
+	{
+		return *(uint*)((nint)c + 16L);
+	}
+
+	internal unsafe static std.eu* eqv(std.eu* c, std.ep* _Al)
+	{
+		return c;
+	}
+
+	internal unsafe static void eqw(std.eu* c)
+	{
+	}
+
+	internal unsafe static std.ep* eab(std.ep* c)
+	{
+		return c;
+	}
+
+	internal unsafe static void eqx(std.ei* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	{
+		int num;
+		if (*(int*)((nint)c + 56L) == 0)
+		{
+			num = _State | 4;
+		}
+		else
+		{
+			num = _State;
+		}
+		eoq((std.ios_base*)c, num, _Reraise);
+	}
+
+	[return: MarshalAs(UnmanagedType.U2)]
+	internal unsafe static char eqy(std.ei* c)
+	{
+		return (char)(*(ushort*)((nint)c + 64L));
+	}
+
+	internal unsafe static std.az* eay(std.az* c, char* _Ptr)
+	{
+		char* ptr = _Ptr;
+		if (*(short*)_Ptr != 0)
+		{
+			do
+			{
+				ptr = (char*)((nint)ptr + 2);
+			}
+			while (*(short*)ptr != 0);
+		}
+		uint count = (uint)(int)((byte*)ptr - (byte*)_Ptr >> 1);
+		return eay(c, _Ptr, count);
+	}
+
+	internal unsafe static std.er* ebd(std.er* c)
+	{
+		return c;
+	}
+
+	internal unsafe static std.jb* erx(std.jb* c, std.ej* _Sb)
+	{
+		*(sbyte*)c = 0;
+		*(std.ej**)((nint)c + 4L) = _Sb;
+		return c;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ery(std.jb* c)
+	{
+		return *(byte*)c != 0;
+	}
+
+	internal unsafe static long erz(std.en* c)
+	{
+		return (long)(*(int*)((nint)c + 8L)) + *(long*)c;
+	}
+
+	internal unsafe static std.jc* esd(std.jc* c, std.ej* _Sb)
+	{
+		*(std.ej**)c = _Sb;
+		int num = ((_Sb == null) ? 1 : 0);
+		*(sbyte*)((nint)c + 4L) = (sbyte)num;
+		return c;
+	}
+
+	internal unsafe static std.ay* esg(std.ay* c, std.ay* _Right)
+	{
+		return eqr(c, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static std.ep* esi(std.ay* c, std.ep* _unnamed)
+	{
+		return _unnamed;
+	}
+
+	internal unsafe static void esl(std.ep* c, sbyte* _Ptr, uint __unnamed001)
+	{
+		delete(_Ptr);
+	}
+
+	internal unsafe static std.eh* eso(std.ei* c)
+	{
+		return *(std.eh**)((nint)c + 60L);
+	}
+
+	internal unsafe static std.az* dzf(std.az* c)
+	{
+		*(int*)((nint)c + 20L) = 7;
+		*(int*)((nint)c + 16L) = 0;
+		*(short*)c = 0;
+		return c;
+	}
+
+	internal unsafe static std.az* dzf(std.az* c, char* _Ptr, uint _Count)
+	{
+		*(int*)((nint)c + 20L) = 7;
+		*(int*)((nint)c + 16L) = 0;
+		*(short*)c = 0;
+		eay(c, _Ptr, _Count);
+		return c;
+	}
+
+	internal unsafe static std.az* dzf(std.az* c, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	{
+		*(int*)((nint)c + 20L) = 7;
+		*(int*)((nint)c + 16L) = 0;
+		*(short*)c = 0;
+		eay(c, _Count, _Ch);
+		return c;
+	}
+
+	internal unsafe static std.az* mdi(std.az* c, std.az* _Right)
+	{
+		*(int*)((nint)c + 20L) = 7;
+		*(int*)((nint)c + 16L) = 0;
+		*(short*)c = 0;
+		eay(c, _Right);
+		return c;
+	}
+
+	internal unsafe static std.az* eay(std.az* c, std.az* _Right)
+	{
+		if ((nint)c != (nint)_Right)
+		{
+			if (8u <= *(uint*)((nint)c + 20L))
+			{
+				delete(*(void**)c);
+			}
+			*(int*)((nint)c + 20L) = 7;
+			*(int*)((nint)c + 16L) = 0;
+			*(short*)c = 0;
+			if (*(uint*)((nint)_Right + 20L) < 8u)
+			{
+				memmove(c, _Right, (uint)(*(int*)((nint)_Right + 16L) * 2 + 2));
+			}
+			else
+			{
+				*(int*)c = *(int*)_Right;
+				*(int*)_Right = 0;
+			}
+			*(int*)((nint)c + 16L) = *(int*)((nint)_Right + 16L);
+			*(int*)((nint)c + 20L) = *(int*)((nint)_Right + 20L);
+			*(int*)((nint)_Right + 16L) = 0;
+			*(int*)((nint)_Right + 20L) = 0;
+		}
+		return c;
+	}
+
+	internal unsafe static std.az* esr(std.az* c, std.az* _Right)
+	{
+		return etw(c, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static std.az* esr(std.az* c, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	{
+		return etw(c, 1u, _Ch);
+	}
+
+	internal unsafe static int est(std.jy* c, int _Mode)
+	{
+		int num = 0;
+		if ((_Mode & 1) == 0)
+		{
+			num = 4;
+		}
+		if ((_Mode & 2) == 0)
+		{
+			num |= 2;
+		}
+		if ((_Mode & 8) != 0)
+		{
+			num |= 8;
+		}
+		if ((_Mode & 4) != 0)
+		{
+			num |= 0x10;
+		}
+		return num;
+	}
+
+	internal unsafe static sbyte* esw(std.jz* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	{
+		*_Fmt = 37;
+		sbyte* ptr = (sbyte*)((nint)_Fmt + 1);
+		if ((_Flags & 0x20) != 0)
+		{
+			*ptr = 43;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		if ((_Flags & 0x10) != 0)
+		{
+			*ptr = 35;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		*ptr = 46;
+		ptr = (sbyte*)((nint)ptr + 1);
+		*ptr = 42;
+		ptr = (sbyte*)((nint)ptr + 1);
+		if (_Spec != 0)
+		{
+			*ptr = _Spec;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		int num = _Flags & 0x3000;
+		sbyte b = ((num == 8192) ? ((sbyte)102) : ((num != 12288) ? ((sbyte)((num == 4096) ? 101 : 103)) : ((sbyte)97)));
+		*ptr = b;
+		*(sbyte*)((nint)ptr + 1) = 0;
+		return _Fmt;
+	}
+
+	internal unsafe static sbyte* esy(std.jz* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	{
+		*_Fmt = 37;
+		sbyte* ptr = (sbyte*)((nint)_Fmt + 1);
+		if ((_Flags & 0x20) != 0)
+		{
+			*ptr = 43;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		if ((_Flags & 8) != 0)
+		{
+			*ptr = 35;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		sbyte b = *_Spec;
+		if (b != 76)
+		{
+			*ptr = b;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		else
+		{
+			*ptr = 73;
+			ptr = (sbyte*)((nint)ptr + 1);
+			*ptr = 54;
+			ptr = (sbyte*)((nint)ptr + 1);
+			*ptr = 52;
+			ptr = (sbyte*)((nint)ptr + 1);
+		}
+		int num = _Flags & 0xE00;
+		sbyte b2 = ((num == 1024) ? ((sbyte)111) : ((num != 2048) ? ((sbyte)_Spec[1]) : ((sbyte)((~(_Flags << 3) & 0x20) | 0x58))));
+		*ptr = b2;
+		*(sbyte*)((nint)ptr + 1) = 0;
+		return _Fmt;
+	}
+
+	[return: MarshalAs(UnmanagedType.U2)]
+	internal unsafe static char eth(std.kb* c)
+	{
+		return (char)(*(ushort*)((nint)c + 12L));
+	}
+
+	[return: MarshalAs(UnmanagedType.U2)]
+	internal unsafe static char eti(std.kb* c)
+	{
+		return (char)(*(ushort*)((nint)c + 14L));
+	}
+
+	internal unsafe static std.ay* epp(std.ay* c, uint _Count, sbyte _Ch)
+	{
+		*(int*)((nint)c + 20L) = 15;
+		*(int*)((nint)c + 16L) = 0;
+		*(sbyte*)c = 0;
+		eqr(c, _Count, _Ch);
+		return c;
+	}
+
+	internal unsafe static std.ay* mdl(std.ay* c, std.ay* _Right)
+	{
+		return eqr(c, _Right, 0u, uint.MaxValue);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool etr(std.ay* c, sbyte* _Ptr)
+	{
+		if (_Ptr != null)
+		{
+			sbyte* ptr;
+			if (16u <= *(uint*)((nint)c + 20L))
+			{
+				ptr = *(sbyte**)c;
+			}
+			else
+			{
+				ptr = (sbyte*)c;
+			}
+			if ((nuint)_Ptr >= (nuint)ptr)
+			{
+				sbyte* ptr2;
+				if (16u <= *(uint*)((nint)c + 20L))
+				{
+					ptr2 = *(sbyte**)c;
+				}
+				else
+				{
+					ptr2 = (sbyte*)c;
+				}
+				if ((nuint)(*(int*)((nint)c + 16L) + (nint)ptr2) > (nuint)_Ptr)
+				{
+					return true;
+				}
+			}
+		}
+		return false;
+	}
+
+	internal unsafe static void ett(std.ei* c, std.ej* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
+	{
+		epf((std.ios_base*)c);
+		*(std.ej**)((nint)c + 56L) = _Strbuf;
+		*(int*)((nint)c + 60L) = 0;
+		*(char*)((nint)c + 64L) = euo(c, 32);
+		if (*(int*)((nint)c + 56L) == 0)
+		{
+			int num = *(int*)((nint)c + 12L) | 4 | 4;
+			eoq((std.ios_base*)c, num, false);
+		}
+		if (_Isstd)
+		{
+			hqj((std.ios_base*)c);
+		}
+	}
+
+	internal unsafe static std.az* etv(std.az* c, std.az* _Right)
+	{
+		return eay(c, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static std.az* etw(std.az* c, std.az* _Right)
+	{
+		return etw(c, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static std.er* etx(std.az* c, std.er* _unnamed)
+	{
+		return _unnamed;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ety(std.az* c, char* _Ptr)
+	{
+		if (_Ptr != null)
+		{
+			char* ptr;
+			if (8u <= *(uint*)((nint)c + 20L))
+			{
+				ptr = *(char**)c;
+			}
+			else
+			{
+				ptr = (char*)c;
+			}
+			if ((nuint)_Ptr >= (nuint)ptr)
+			{
+				char* ptr2;
+				if (8u <= *(uint*)((nint)c + 20L))
+				{
+					ptr2 = *(char**)c;
+				}
+				else
+				{
+					ptr2 = (char*)c;
+				}
+				if ((nuint)(*(int*)((nint)c + 16L) * 2 + (nint)ptr2) > (nuint)_Ptr)
+				{
+					return true;
+				}
+			}
+		}
+		return false;
+	}
+
+	internal unsafe static std.jb* eub(std.jb* c, [MarshalAs(UnmanagedType.U2)] char _Right)
+	{
+		uint num = (uint)(*(int*)((nint)c + 4L));
+		if (num == 0 || 65535 == ere(num, _Right))
+		{
+			*(sbyte*)c = 1;
+		}
+		return c;
+	}
+
+	internal unsafe static std.jb* euc(std.jb* c)
+	{
+		return c;
+	}
+
+	internal unsafe static std.jb* eud(std.jb* c)
+	{
+		return c;
+	}
+
+	[return: MarshalAs(UnmanagedType.U2)]
+	internal unsafe static char euf(std.jc* c)
+	{
+		if (*(byte*)((nint)c + 4L) == 0)
+		{
+			eus(c);
+		}
+		return (char)(*(ushort*)((nint)c + 6L));
+	}
+
+	internal unsafe static std.jc* eug(std.jc* c)
+	{
+		uint num = (uint)(*(int*)c);
+		if (num != 0 && 65535 != erd(num))
+		{
+			*(sbyte*)((nint)c + 4L) = 0;
+		}
+		else
+		{
+			*(int*)c = 0;
+			*(sbyte*)((nint)c + 4L) = 1;
+		}
+		return c;
+	}
+
+	internal unsafe static void euk(std.kb* c)
+	{
+		hmw(*(int*)((nint)c + 8L));
+		hmw(*(int*)((nint)c + 16L));
+		hmw(*(int*)((nint)c + 20L));
+	}
+
+	internal unsafe static uint eum(std.ay* _unnamed)
+	{
+		return uint.MaxValue - 1;
+	}
+
+	internal unsafe static std.az* mdr(std.az* c, std.az* _Right)
+	{
+		return eay(c, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static void eup(std.az* c, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	{
+		if (_Count == 1)
+		{
+			char* ptr;
+			if (8u <= *(uint*)((nint)c + 20L))
+			{
+				ptr = *(char**)c;
+			}
+			else
+			{
+				ptr = (char*)c;
+			}
+			*(char*)((int)(_Off * 2) + (nint)ptr) = _Ch;
+			return;
+		}
+		char* ptr2;
+		if (8u <= *(uint*)((nint)c + 20L))
+		{
+			ptr2 = *(char**)c;
+		}
+		else
+		{
+			ptr2 = (char*)c;
+		}
+		uint num = _Count;
+		char* ptr3 = (char*)((int)(_Off * 2) + (nint)ptr2);
+		if (0u < _Count)
+		{
+			do
+			{
+				*ptr3 = _Ch;
+				ptr3 = (char*)((nint)ptr3 + 2);
+				num--;
+			}
+			while (num > 0);
+		}
+	}
+
+	internal unsafe static int euq(std.ka* c, [MarshalAs(UnmanagedType.U2)] char _Dig, [MarshalAs(UnmanagedType.U2)] char _E0, [MarshalAs(UnmanagedType.U2)] char _Al, [MarshalAs(UnmanagedType.U2)] char _Au)
+	{
+		if ((uint)_E0 <= (uint)_Dig && _Dig <= _E0 + 9)
+		{
+			return _Dig - _E0;
+		}
+		if ((uint)_Al <= (uint)_Dig && _Dig <= _Al + 5)
+		{
+			return _Dig - _Al + 10;
+		}
+		if ((uint)_Au <= (uint)_Dig && _Dig <= _Au + 5)
+		{
+			return _Dig - _Au + 10;
+		}
+		return -1;
+	}
+
+	internal unsafe static void eur(std.jc* c)
+	{
+		uint num = (uint)(*(int*)c);
+		if (num != 0 && 65535 != erd(num))
+		{
+			*(sbyte*)((nint)c + 4L) = 0;
+			return;
+		}
+		*(int*)c = 0;
+		*(sbyte*)((nint)c + 4L) = 1;
+	}
+
+	internal unsafe static uint euu(std.ep* _unnamed)
+	{
+		return uint.MaxValue;
+	}
+
+	internal unsafe static std.ep* evb(std.ep* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static std.ay* evc(std.ay* _Arg)
+	{
+		return _Arg;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool evf(std.ep* _unnamed, std.ep* _unnamed2)
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool evm(std.jc* _Left, std.jc* _Right)
+	{
+		if (*(byte*)((nint)_Left + 4L) == 0)
+		{
+			eus(_Left);
+		}
+		if (*(byte*)((nint)_Right + 4L) == 0)
+		{
+			eus(_Right);
+		}
+		return (*(int*)_Left == 0) == (*(int*)_Right == 0);
+	}
+
+	internal unsafe static std.er* evn(std.er* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static std.az* evo(std.az* _Arg)
+	{
+		return _Arg;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool evp(std.er* _unnamed, std.er* _unnamed2)
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool evq(std.jc* _Left, std.jc* _Right)
+	{
+		if (*(byte*)((nint)_Left + 4L) == 0)
+		{
+			eus(_Left);
+		}
+		if (*(byte*)((nint)_Right + 4L) == 0)
+		{
+			eus(_Right);
+		}
+		return (*(int*)_Left == 0) != (*(int*)_Right == 0);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool evv(std.jc* c, std.jc* _Right)
+	{
+		if (*(byte*)((nint)c + 4L) == 0)
+		{
+			eus(c);
+		}
+		if (*(byte*)((nint)_Right + 4L) == 0)
+		{
+			eus(_Right);
+		}
+		return (*(int*)c == 0) == (*(int*)_Right == 0);
+	}
+
+	internal unsafe static void ewd()
+	{
+		aqq = 0;
+	}
+
+	internal unsafe static void ewe()
+	{
+		aqo = 0;
+	}
+
+	internal unsafe static void ewf()
+	{
+		aqm = 0;
+	}
+
+	internal unsafe static void ewg()
+	{
+		bgs = 0;
+	}
+
+	internal unsafe static void ewi()
+	{
+		bgo = 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ewk(std.ep* c, std.ep* _unnamed)
+	{
+		return true;
+	}
+
+	internal unsafe static void ewl()
+	{
+		bgk = 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ewn(std.er* c, std.er* _unnamed)
+	{
+		return true;
+	}
+
+	internal unsafe static sbyte* ewo(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
+	{
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0)
+		{
+			do
+			{
+				ptr = (sbyte*)((nint)ptr + 1);
+			}
+			while (*ptr != 0);
+		}
+		uint num = (uint)(int)((nint)ptr - (nint)_Ptr + 1);
+		sbyte* ptr2 = (sbyte*)jgb(num);
+		if (0u < num)
+		{
+			int num2 = (int)((nint)ptr2 - (nint)_Ptr);
+			do
+			{
+				*(sbyte*)(num2 + (nint)_Ptr) = *_Ptr;
+				num--;
+				_Ptr = (sbyte*)((nint)_Ptr + 1);
+			}
+			while (num > 0);
+		}
+		return ptr2;
+	}
+
+	internal static void fig()
+	{
+		bie = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void fih()
+	{
+		bic = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void fii()
+	{
+		bia = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void fij()
+	{
+		bhy = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void fik()
+	{
+		bhw = vc_attributes.AccessType.ReadAccess;
+	}
+
+	internal static void fil()
+	{
+		bhu = vc_attributes.AccessType.WriteAccess;
+	}
+
+	internal static void fim()
+	{
+		bhs = vc_attributes.AccessType.ReadWriteAccess;
+	}
+
+	internal static void fin()
+	{
+		bhq = double.PositiveInfinity;
+	}
+
+	internal static void fio()
+	{
+		bho = bhq;
+	}
+
+	internal static void fjb()
+	{
+		bhm = 32;
+	}
+
+	internal unsafe static void fjk()
+	{
+		aqq = 0;
+	}
+
+	internal unsafe static void fjl()
+	{
+		aqo = 0;
+	}
+
+	internal unsafe static void fjm()
+	{
+		aqm = 0;
+	}
+
+	internal static void fuc()
+	{
+		bng = vc_attributes.YesNoMaybe.Yes;
+	}
+
+	internal static void fud()
+	{
+		bne = vc_attributes.YesNoMaybe.No;
+	}
+
+	internal static void fue()
+	{
+		bnc = vc_attributes.YesNoMaybe.Maybe;
+	}
+
+	internal static void fuf()
+	{
+		bna = vc_attributes.AccessType.NoAccess;
+	}
+
+	internal static void fug()
+	{
+		bmy = vc_attributes.AccessType.ReadAccess;
+	}
+
+	internal static void fuh()
+	{
+		bmw = vc_attributes.AccessType.WriteAccess;
+	}
+
+	internal static void fui()
+	{
+		bmu = vc_attributes.AccessType.ReadWriteAccess;
+	}
+
+	internal unsafe static uint GetCurrentDirectory(uint nBufferLength, char* lpBuffer)
+	{
+		return GetCurrentDirectoryW(nBufferLength, lpBuffer);
+	}
+
+	internal static void fuj()
+	{
+		bms = double.PositiveInfinity;
+	}
+
+	internal static float asinf(float _X)
+	{
+		return (float)Math.Asin(_X);
+	}
+
+	internal static float atan2f(float _Y, float _X)
+	{
+		return (float)Math.Atan2(_Y, _X);
+	}
+
+	internal static void fuk()
+	{
+		bmq = bms;
+	}
+
+	internal static float asin(float _X)
+	{
+		return (float)Math.Asin(_X);
+	}
+
+	internal static float atan2(float _Y, float _X)
+	{
+		return (float)Math.Atan2(_Y, _X);
+	}
+
+	internal unsafe static void* @new(uint __unnamed000, void* _Where)
+	{
+		return _Where;
+	}
+
+	internal unsafe static void delete(void* _unnamed, void* _unnamed2)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ful(sbyte* _Left, sbyte* _Right)
+	{
+		return (byte)((*_Left == *_Right) ? 1u : 0u) != 0;
+	}
+
+	internal unsafe static int fum(int* _Meta)
+	{
+		int num = *_Meta;
+		int result;
+		if (num == -1)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = num;
+		}
+		return result;
+	}
+
+	internal unsafe static void fun(std._Container_base0* _Cont)
+	{
+	}
+
+	internal static void fve()
+	{
+		bml = 32;
+	}
+
+	internal unsafe static JoystickManagement* fvk(JoystickManagement* c)
+	{
+		int num = 1;
+		ControllerMapping* ptr = (ControllerMapping*)c;
+		do
+		{
+			eph((ControllerMapping*)ptr);
+			ptr = (ControllerMapping*)((nint)ptr + 212L);
+			num--;
+		}
+		while (num >= 0);
+		JoystickManagement* ptr2 = (JoystickManagement*)((nint)c + 424L);
+		uint num2 = 2u;
+		do
+		{
+			nint num3 = (nint)ptr2;
+			uint num4 = 3u;
+			do
+			{
+				*(float*)num3 = 0f;
+				num3 = (nint)num3 + 4;
+				num4--;
+			}
+			while (num4 > 0);
+			ptr2 = (JoystickManagement*)num3;
+			num2--;
+		}
+		while (num2 > 0);
+		*(int*)((nint)c + 448L) = -1;
+		*(int*)((nint)c + 452L) = -1;
+		return c;
+	}
+
+	internal unsafe static void fvl(JoystickManagement* _unnamed)
+	{
+	}
+
+	internal unsafe static void fvt(JoystickState* joyStates, ButtonMapping* bm, [MarshalAs(UnmanagedType.U1)] bool pressed)
+	{
+		int num = *(int*)bm;
+		if (num != -1)
+		{
+			*(sbyte*)((nint)joyStates + (num * 54 + *(int*)((nint)bm + 4L)) + 38L) = (sbyte)(pressed ? 1 : 0);
+		}
+	}
+
+	internal unsafe static void fvu(JoystickState* joyStates, AxisMapping* am, float position)
+	{
+		int num = *(int*)am;
+		if (num != -1)
+		{
+			float num2 = *(int*)((nint)am + 8L);
+			float num3 = 0f - num2;
+			float num4 = num2;
+			if ((double)position < (double)num3)
+			{
+				position = num3;
+			}
+			if ((double)position > (double)num4)
+			{
+				position = num4;
+			}
+			if (*(sbyte*)((nint)am + 12L) != 0)
+			{
+				position = 0f - position;
+			}
+			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * 54 + 5);
+			*ptr += (int)((double)position / (double)(*(int*)((nint)am + 8L)) * 16384.0);
+			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * 54 + 5);
+			int num5 = *ptr2;
+			if (num5 < 1)
+			{
+				*ptr2 = 1;
+			}
+			else if (num5 > short.MaxValue)
+			{
+				*ptr2 = short.MaxValue;
+			}
+		}
+	}
+
+	internal unsafe static void fvv(JoystickState* joyStates, AxisMapping* am, float position)
+	{
+		int num = *(int*)am;
+		if (num != -1)
+		{
+			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * 54 + 5);
+			*ptr += (int)((double)position * 16384.0);
+			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * 54 + 5);
+			int num2 = *ptr2;
+			if (num2 < 1)
+			{
+				*ptr2 = 1;
+			}
+			else if (num2 > short.MaxValue)
+			{
+				*ptr2 = short.MaxValue;
+			}
+		}
+	}
+
+	internal unsafe static std.ay* mdq(std.ay* c, std.ay* _Right)
+	{
+		return eqr(c, _Right);
+	}
+}
