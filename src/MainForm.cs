@@ -658,6 +658,7 @@ namespace My05HydraReading
             this.mControllerChoice.Size = new System.Drawing.Size(126, 21);
             this.mControllerChoice.TabIndex = 0;
             toolTip.SetToolTip(this.mControllerChoice, "Changes the current controller - every other setting is for the current controller.");
+            this.mControllerChoice.SelectedIndexChanged += new System.EventHandler(this.SelectedControllerChanged);
             // Set the mButton1Joy...
             this.mButton1Joy.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.mButton1Joy.FormattingEnabled = true;
@@ -1336,6 +1337,7 @@ namespace My05HydraReading
             this.mTriggerFullAxis.TabIndex = 49;
             this.mTriggerFullAxis.Text = "full axis";
             this.mTriggerFullAxis.UseVisualStyleBackColor = true;
+            this.mTriggerFullAxis.CheckStateChanged += new System.EventHandler(this.UpdateBindings);
 
             // Set form stuff...
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1605,7 +1607,7 @@ namespace My05HydraReading
             mLabelBase.Visible = display;
         }
 
-        private unsafe bool SaveSettings(std.basic_string* filename)
+        private unsafe bool SaveSettings(std.ay* filename)
         {
             return Module1.SaveControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex), filename);
         }
