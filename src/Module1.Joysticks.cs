@@ -136,7 +136,7 @@ internal partial class Module1
 			return -1;
 		}
 		int result = 0;
-		if (originSide >= 0 && (data[c->ControllerIndex[originSide]].buttons & 0x1F9u) != 0)
+		if (originSide >= 0 && (data[c->ControllerIndex[originSide]].buttons & anyButton) != 0)
 		{
 			for (int k = 0; k < 3; k++)
 			{
@@ -215,6 +215,8 @@ internal partial class Module1
 		fvt(states, min + 1, value > 0.5f);
 	}
 
+	// All of buttonBits.
+	private const uint anyButton = 0x1F9u;
 	private const uint GENERIC_WRITE = 0x40000000u;
 	private const uint FILE_SHARE_WRITE = 2u;
 	private const uint OPEN_EXISTING = 3u;

@@ -92,9 +92,12 @@ internal partial class Module1
 		{
 			memmove(data + _Off * _Width, _Ptr, _Count * _Width);
 		}
-		for (uint i = _Off; _Ptr == null && i < size; i++)
+		else
 		{
-			if (_Width == 1) data[i] = (byte)_Ch; else ((char*)data)[i] = _Ch;
+			for (uint i = _Off; i < size; i++)
+			{
+				if (_Width == 1) data[i] = (byte)_Ch; else ((char*)data)[i] = _Ch;
+			}
 		}
 		for (uint i = 0; i < _Width; i++)
 		{
