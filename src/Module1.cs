@@ -172,8 +172,8 @@ internal partial class Module1
 			}
 			else
 			{
-				*(int*)c = *(int*)_Right;
-				*(int*)_Right = 0;
+				*(nint*)c = *(nint*)_Right;
+				*(nint*)_Right = 0;
 			}
 			*(int*)((nint)c + 16L) = *(int*)((nint)_Right + 16L);
 			*(int*)((nint)c + 20L) = *(int*)((nint)_Right + 20L);
@@ -355,8 +355,8 @@ internal partial class Module1
 			}
 			else
 			{
-				*(int*)c = *(int*)_Right;
-				*(int*)_Right = 0;
+				*(nint*)c = *(nint*)_Right;
+				*(nint*)_Right = 0;
 			}
 			*(int*)((nint)c + 16L) = *(int*)((nint)_Right + 16L);
 			*(int*)((nint)c + 20L) = *(int*)((nint)_Right + 20L);
@@ -856,7 +856,7 @@ internal partial class Module1
 		sbyte* ptr2 = (sbyte*)jgb(num);
 		if (0u < num)
 		{
-			int num2 = (int)((nint)ptr2 - (nint)_Ptr);
+			nint num2 = (nint)ptr2 - (nint)_Ptr;
 			do
 			{
 				*(sbyte*)(num2 + (nint)_Ptr) = *_Ptr;
@@ -1109,7 +1109,10 @@ internal partial class Module1
 				position = 0f - position;
 			}
 			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * 54 + 5);
-			*ptr += (int)((double)position / (double)(*(int*)((nint)am + 8L)) * 16384.0);
+			if (num2 != 0f)
+			{
+				*ptr += (int)((double)position / (double)(*(int*)((nint)am + 8L)) * 16384.0);
+			}
 			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * 54 + 5);
 			int num5 = *ptr2;
 			if (num5 < 1)

@@ -93,6 +93,10 @@ public unsafe class RuleTests
 
         Module1.eqr(&s, (sbyte*)(text + 2), 3u);
         Assert.Equal(name.Substring(2, 3), new string(capacity < 16 ? (sbyte*)&s : *(sbyte**)&s));
+        std.ay moved;
+        Module1.mdk(&moved, &s);
+        Assert.Equal(name.Substring(2, 3), new string(capacity < 16 ? (sbyte*)&moved : *(sbyte**)&moved));
+        Module1.epq(&moved);
         Module1.epq(&s);
     }
 }
