@@ -42,6 +42,11 @@ public unsafe class RuleTests
         axis.Invert = true;
         Module1.fvu(states, &axis, 25f);
         Assert.Equal(12288, Axis(states, 1, 2));
+
+        Centred(states);
+        axis.Range = 0;
+        Module1.fvu(states, &axis, 25f);
+        Assert.Equal(16384, Axis(states, 1, 2));
     }
 
     [Fact]
