@@ -150,7 +150,7 @@ namespace My05HydraReading
                 {
                     return;
                 }
-                std.ay filename;
+                std.basic_string filename;
                 IntPtr name = Marshal.StringToHGlobalAnsi(dialog.FileName);
                 Module1.epp(&filename, (sbyte*)name);
                 Marshal.FreeHGlobal(name);
@@ -163,7 +163,7 @@ namespace My05HydraReading
             }
         }
 
-        private unsafe bool LoadSettings(std.ay* filename)
+        private unsafe bool LoadSettings(std.basic_string* filename)
         {
             if (!Module1.LoadControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex), filename))
             {

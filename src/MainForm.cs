@@ -1607,7 +1607,7 @@ namespace My05HydraReading
             mLabelBase.Visible = display;
         }
 
-        private unsafe bool SaveSettings(std.ay* filename)
+        private unsafe bool SaveSettings(std.basic_string* filename)
         {
             return Module1.SaveControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex), filename);
         }

@@ -46,7 +46,7 @@ internal partial class Module1
 	}
 
 	// The file holds the mapping's bytes as they are.
-	internal unsafe static bool SaveControllerMapping(ControllerMapping* mapping, std.ay* filename)
+	internal unsafe static bool SaveControllerMapping(ControllerMapping* mapping, std.basic_string* filename)
 	{
 		byte[] bytes = new byte[sizeof(ControllerMapping)];
 		Marshal.Copy((IntPtr)mapping, bytes, 0, bytes.Length);
@@ -62,7 +62,7 @@ internal partial class Module1
 	}
 
 	// A file of another size than a mapping is not one: the mapping then stays as it is.
-	internal unsafe static bool LoadControllerMapping(ControllerMapping* mapping, std.ay* filename)
+	internal unsafe static bool LoadControllerMapping(ControllerMapping* mapping, std.basic_string* filename)
 	{
 		byte[] bytes;
 		try
@@ -81,7 +81,7 @@ internal partial class Module1
 		return true;
 	}
 
-	private unsafe static string FileName(std.ay* c)
+	private unsafe static string FileName(std.basic_string* c)
 	{
 		sbyte* ptr = (16u <= *(uint*)((nint)c + 20L)) ? (*(sbyte**)c) : ((sbyte*)c);
 		return Marshal.PtrToStringAnsi((IntPtr)ptr, *(int*)((nint)c + 16L));

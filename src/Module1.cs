@@ -59,7 +59,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ay* epp(std.ay* c)
+	internal unsafe static std.basic_string* epp(std.basic_string* c)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
@@ -67,7 +67,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ay* epp(std.ay* c, sbyte* _Ptr)
+	internal unsafe static std.basic_string* epp(std.basic_string* c, sbyte* _Ptr)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
@@ -86,7 +86,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ay* mdk(std.ay* c, std.ay* _Right)
+	internal unsafe static std.basic_string* mdk(std.basic_string* c, std.basic_string* _Right)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
@@ -95,7 +95,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void epq(std.ay* c)
+	internal unsafe static void epq(std.basic_string* c)
 	{
 		if (16u <= *(uint*)((nint)c + 20L))
 		{
@@ -113,7 +113,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void epu(std.ei* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	internal unsafe static void epu(std.wios* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
 	{
 		if (_State != 0)
 		{
@@ -131,12 +131,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.ej* epv(std.ei* c)
+	internal unsafe static std.wstreambuf* epv(std.wios* c)
 	{
-		return *(std.ej**)((nint)c + 56L);
+		return *(std.wstreambuf**)((nint)c + 56L);
 	}
 
-	internal unsafe static std.az* dzf(std.az* c, char* _Ptr)
+	internal unsafe static std.wstring* dzf(std.wstring* c, char* _Ptr)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -155,7 +155,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ay* eqr(std.ay* c, std.ay* _Right)
+	internal unsafe static std.basic_string* eqr(std.basic_string* c, std.basic_string* _Right)
 	{
 		if ((nint)c != (nint)_Right)
 		{
@@ -183,7 +183,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ay* eqr(std.ay* c, sbyte* _Ptr)
+	internal unsafe static std.basic_string* eqr(std.basic_string* c, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0)
@@ -198,26 +198,26 @@ internal partial class Module1
 		return eqr(c, _Ptr, (uint)num);
 	}
 
-	internal unsafe static uint eqs(std.ay* c)
+	internal unsafe static uint eqs(std.basic_string* c)
 	{
 		return *(uint*)((nint)c + 16L);
 	}
 
-	internal unsafe static std.eu* eqv(std.eu* c, std.ep* _Al)
+	internal unsafe static std._String_val* eqv(std._String_val* c, std.allocator* _Al)
 	{
 		return c;
 	}
 
-	internal unsafe static void eqw(std.eu* c)
+	internal unsafe static void eqw(std._String_val* c)
 	{
 	}
 
-	internal unsafe static std.ep* eab(std.ep* c)
+	internal unsafe static std.allocator* eab(std.allocator* c)
 	{
 		return c;
 	}
 
-	internal unsafe static void eqx(std.ei* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	internal unsafe static void eqx(std.wios* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
 	{
 		int num;
 		if (*(int*)((nint)c + 56L) == 0)
@@ -232,12 +232,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char eqy(std.ei* c)
+	internal unsafe static char eqy(std.wios* c)
 	{
 		return (char)(*(ushort*)((nint)c + 64L));
 	}
 
-	internal unsafe static std.az* eay(std.az* c, char* _Ptr)
+	internal unsafe static std.wstring* eay(std.wstring* c, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		if (*(short*)_Ptr != 0)
@@ -252,58 +252,58 @@ internal partial class Module1
 		return eay(c, _Ptr, count);
 	}
 
-	internal unsafe static std.er* ebd(std.er* c)
+	internal unsafe static std.wallocator* ebd(std.wallocator* c)
 	{
 		return c;
 	}
 
-	internal unsafe static std.jb* erx(std.jb* c, std.ej* _Sb)
+	internal unsafe static std.ostreambuf_iterator* erx(std.ostreambuf_iterator* c, std.wstreambuf* _Sb)
 	{
 		*(sbyte*)c = 0;
-		*(std.ej**)((nint)c + 4L) = _Sb;
+		*(std.wstreambuf**)((nint)c + 4L) = _Sb;
 		return c;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ery(std.jb* c)
+	internal unsafe static bool ery(std.ostreambuf_iterator* c)
 	{
 		return *(byte*)c != 0;
 	}
 
-	internal unsafe static long erz(std.en* c)
+	internal unsafe static long erz(std.fpos* c)
 	{
 		return (long)(*(int*)((nint)c + 8L)) + *(long*)c;
 	}
 
-	internal unsafe static std.jc* esd(std.jc* c, std.ej* _Sb)
+	internal unsafe static std.istreambuf_iterator* esd(std.istreambuf_iterator* c, std.wstreambuf* _Sb)
 	{
-		*(std.ej**)c = _Sb;
+		*(std.wstreambuf**)c = _Sb;
 		int num = ((_Sb == null) ? 1 : 0);
 		*(sbyte*)((nint)c + 4L) = (sbyte)num;
 		return c;
 	}
 
-	internal unsafe static std.ay* esg(std.ay* c, std.ay* _Right)
+	internal unsafe static std.basic_string* esg(std.basic_string* c, std.basic_string* _Right)
 	{
 		return eqr(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.ep* esi(std.ay* c, std.ep* _unnamed)
+	internal unsafe static std.allocator* esi(std.basic_string* c, std.allocator* _unnamed)
 	{
 		return _unnamed;
 	}
 
-	internal unsafe static void esl(std.ep* c, sbyte* _Ptr, uint __unnamed001)
+	internal unsafe static void esl(std.allocator* c, sbyte* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.eh* eso(std.ei* c)
+	internal unsafe static std.wostream* eso(std.wios* c)
 	{
-		return *(std.eh**)((nint)c + 60L);
+		return *(std.wostream**)((nint)c + 60L);
 	}
 
-	internal unsafe static std.az* dzf(std.az* c)
+	internal unsafe static std.wstring* dzf(std.wstring* c)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -311,7 +311,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.az* dzf(std.az* c, char* _Ptr, uint _Count)
+	internal unsafe static std.wstring* dzf(std.wstring* c, char* _Ptr, uint _Count)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -320,7 +320,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.az* dzf(std.az* c, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal unsafe static std.wstring* dzf(std.wstring* c, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -329,7 +329,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.az* mdi(std.az* c, std.az* _Right)
+	internal unsafe static std.wstring* mdi(std.wstring* c, std.wstring* _Right)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -338,7 +338,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.az* eay(std.az* c, std.az* _Right)
+	internal unsafe static std.wstring* eay(std.wstring* c, std.wstring* _Right)
 	{
 		if ((nint)c != (nint)_Right)
 		{
@@ -366,17 +366,17 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.az* esr(std.az* c, std.az* _Right)
+	internal unsafe static std.wstring* esr(std.wstring* c, std.wstring* _Right)
 	{
 		return etw(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.az* esr(std.az* c, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal unsafe static std.wstring* esr(std.wstring* c, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		return etw(c, 1u, _Ch);
 	}
 
-	internal unsafe static int est(std.jy* c, int _Mode)
+	internal unsafe static int est(std.basic_stringbuf* c, int _Mode)
 	{
 		int num = 0;
 		if ((_Mode & 1) == 0)
@@ -398,7 +398,7 @@ internal partial class Module1
 		return num;
 	}
 
-	internal unsafe static sbyte* esw(std.jz* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	internal unsafe static sbyte* esw(std.num_put* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		*_Fmt = 37;
 		sbyte* ptr = (sbyte*)((nint)_Fmt + 1);
@@ -428,7 +428,7 @@ internal partial class Module1
 		return _Fmt;
 	}
 
-	internal unsafe static sbyte* esy(std.jz* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	internal unsafe static sbyte* esy(std.num_put* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		*_Fmt = 37;
 		sbyte* ptr = (sbyte*)((nint)_Fmt + 1);
@@ -465,18 +465,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char eth(std.kb* c)
+	internal unsafe static char eth(std.numpunct* c)
 	{
 		return (char)(*(ushort*)((nint)c + 12L));
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char eti(std.kb* c)
+	internal unsafe static char eti(std.numpunct* c)
 	{
 		return (char)(*(ushort*)((nint)c + 14L));
 	}
 
-	internal unsafe static std.ay* epp(std.ay* c, uint _Count, sbyte _Ch)
+	internal unsafe static std.basic_string* epp(std.basic_string* c, uint _Count, sbyte _Ch)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
@@ -485,13 +485,13 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ay* mdl(std.ay* c, std.ay* _Right)
+	internal unsafe static std.basic_string* mdl(std.basic_string* c, std.basic_string* _Right)
 	{
 		return eqr(c, _Right, 0u, uint.MaxValue);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool etr(std.ay* c, sbyte* _Ptr)
+	internal unsafe static bool etr(std.basic_string* c, sbyte* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -524,10 +524,10 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void ett(std.ei* c, std.ej* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
+	internal unsafe static void ett(std.wios* c, std.wstreambuf* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
 	{
 		epf((std.ios_base*)c);
-		*(std.ej**)((nint)c + 56L) = _Strbuf;
+		*(std.wstreambuf**)((nint)c + 56L) = _Strbuf;
 		*(int*)((nint)c + 60L) = 0;
 		*(char*)((nint)c + 64L) = euo(c, 32);
 		if (*(int*)((nint)c + 56L) == 0)
@@ -541,23 +541,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.az* etv(std.az* c, std.az* _Right)
+	internal unsafe static std.wstring* etv(std.wstring* c, std.wstring* _Right)
 	{
 		return eay(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.az* etw(std.az* c, std.az* _Right)
+	internal unsafe static std.wstring* etw(std.wstring* c, std.wstring* _Right)
 	{
 		return etw(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.er* etx(std.az* c, std.er* _unnamed)
+	internal unsafe static std.wallocator* etx(std.wstring* c, std.wallocator* _unnamed)
 	{
 		return _unnamed;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ety(std.az* c, char* _Ptr)
+	internal unsafe static bool ety(std.wstring* c, char* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -590,7 +590,7 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static std.jb* eub(std.jb* c, [MarshalAs(UnmanagedType.U2)] char _Right)
+	internal unsafe static std.ostreambuf_iterator* eub(std.ostreambuf_iterator* c, [MarshalAs(UnmanagedType.U2)] char _Right)
 	{
 		uint num = (uint)(*(int*)((nint)c + 4L));
 		if (num == 0 || 65535 == ere(num, _Right))
@@ -600,18 +600,18 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.jb* euc(std.jb* c)
+	internal unsafe static std.ostreambuf_iterator* euc(std.ostreambuf_iterator* c)
 	{
 		return c;
 	}
 
-	internal unsafe static std.jb* eud(std.jb* c)
+	internal unsafe static std.ostreambuf_iterator* eud(std.ostreambuf_iterator* c)
 	{
 		return c;
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char euf(std.jc* c)
+	internal unsafe static char euf(std.istreambuf_iterator* c)
 	{
 		if (*(byte*)((nint)c + 4L) == 0)
 		{
@@ -620,7 +620,7 @@ internal partial class Module1
 		return (char)(*(ushort*)((nint)c + 6L));
 	}
 
-	internal unsafe static std.jc* eug(std.jc* c)
+	internal unsafe static std.istreambuf_iterator* eug(std.istreambuf_iterator* c)
 	{
 		uint num = (uint)(*(int*)c);
 		if (num != 0 && 65535 != erd(num))
@@ -635,24 +635,24 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void euk(std.kb* c)
+	internal unsafe static void euk(std.numpunct* c)
 	{
 		hmw(*(int*)((nint)c + 8L));
 		hmw(*(int*)((nint)c + 16L));
 		hmw(*(int*)((nint)c + 20L));
 	}
 
-	internal unsafe static uint eum(std.ay* _unnamed)
+	internal unsafe static uint eum(std.basic_string* _unnamed)
 	{
 		return uint.MaxValue - 1;
 	}
 
-	internal unsafe static std.az* mdr(std.az* c, std.az* _Right)
+	internal unsafe static std.wstring* mdr(std.wstring* c, std.wstring* _Right)
 	{
 		return eay(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static void eup(std.az* c, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal unsafe static void eup(std.wstring* c, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		if (_Count == 1)
 		{
@@ -691,7 +691,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int euq(std.ka* c, [MarshalAs(UnmanagedType.U2)] char _Dig, [MarshalAs(UnmanagedType.U2)] char _E0, [MarshalAs(UnmanagedType.U2)] char _Al, [MarshalAs(UnmanagedType.U2)] char _Au)
+	internal unsafe static int euq(std.num_get* c, [MarshalAs(UnmanagedType.U2)] char _Dig, [MarshalAs(UnmanagedType.U2)] char _E0, [MarshalAs(UnmanagedType.U2)] char _Al, [MarshalAs(UnmanagedType.U2)] char _Au)
 	{
 		if ((uint)_E0 <= (uint)_Dig && _Dig <= _E0 + 9)
 		{
@@ -708,7 +708,7 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal unsafe static void eur(std.jc* c)
+	internal unsafe static void eur(std.istreambuf_iterator* c)
 	{
 		uint num = (uint)(*(int*)c);
 		if (num != 0 && 65535 != erd(num))
@@ -720,29 +720,29 @@ internal partial class Module1
 		*(sbyte*)((nint)c + 4L) = 1;
 	}
 
-	internal unsafe static uint euu(std.ep* _unnamed)
+	internal unsafe static uint euu(std.allocator* _unnamed)
 	{
 		return uint.MaxValue;
 	}
 
-	internal unsafe static std.ep* evb(std.ep* _Arg)
+	internal unsafe static std.allocator* evb(std.allocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static std.ay* evc(std.ay* _Arg)
+	internal unsafe static std.basic_string* evc(std.basic_string* _Arg)
 	{
 		return _Arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evf(std.ep* _unnamed, std.ep* _unnamed2)
+	internal unsafe static bool evf(std.allocator* _unnamed, std.allocator* _unnamed2)
 	{
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evm(std.jc* _Left, std.jc* _Right)
+	internal unsafe static bool evm(std.istreambuf_iterator* _Left, std.istreambuf_iterator* _Right)
 	{
 		if (*(byte*)((nint)_Left + 4L) == 0)
 		{
@@ -755,24 +755,24 @@ internal partial class Module1
 		return (*(int*)_Left == 0) == (*(int*)_Right == 0);
 	}
 
-	internal unsafe static std.er* evn(std.er* _Arg)
+	internal unsafe static std.wallocator* evn(std.wallocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static std.az* evo(std.az* _Arg)
+	internal unsafe static std.wstring* evo(std.wstring* _Arg)
 	{
 		return _Arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evp(std.er* _unnamed, std.er* _unnamed2)
+	internal unsafe static bool evp(std.wallocator* _unnamed, std.wallocator* _unnamed2)
 	{
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evq(std.jc* _Left, std.jc* _Right)
+	internal unsafe static bool evq(std.istreambuf_iterator* _Left, std.istreambuf_iterator* _Right)
 	{
 		if (*(byte*)((nint)_Left + 4L) == 0)
 		{
@@ -786,7 +786,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evv(std.jc* c, std.jc* _Right)
+	internal unsafe static bool evv(std.istreambuf_iterator* c, std.istreambuf_iterator* _Right)
 	{
 		if (*(byte*)((nint)c + 4L) == 0)
 		{
@@ -825,7 +825,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ewk(std.ep* c, std.ep* _unnamed)
+	internal unsafe static bool ewk(std.allocator* c, std.allocator* _unnamed)
 	{
 		return true;
 	}
@@ -836,7 +836,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ewn(std.er* c, std.er* _unnamed)
+	internal unsafe static bool ewn(std.wallocator* c, std.wallocator* _unnamed)
 	{
 		return true;
 	}
@@ -1146,7 +1146,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.ay* mdq(std.ay* c, std.ay* _Right)
+	internal unsafe static std.basic_string* mdq(std.basic_string* c, std.basic_string* _Right)
 	{
 		return eqr(c, _Right);
 	}

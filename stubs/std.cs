@@ -8,23 +8,23 @@ using System.Runtime.InteropServices;
 
 namespace std
 {
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ay { }
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct az { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct basic_string { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct wstring { }
 	internal struct ed { }
-	internal struct eh { }
-	internal struct ei { }
-	internal struct ej { }
-	internal struct en { }
-	internal struct ep { }
-	internal struct er { }
-	internal struct eu { }
+	internal struct wostream { }
+	internal struct wios { }
+	internal struct wstreambuf { }
+	internal struct fpos { }
+	internal struct allocator { }
+	internal struct wallocator { }
+	internal struct _String_val { }
 	internal struct ios_base { }
-	internal struct jb { }
-	internal struct jc { }
-	internal struct jy { }
-	internal struct jz { }
-	internal struct ka { }
-	internal struct kb { }
+	internal struct ostreambuf_iterator { }
+	internal struct istreambuf_iterator { }
+	internal struct basic_stringbuf { }
+	internal struct num_put { }
+	internal struct num_get { }
+	internal struct numpunct { }
 	internal struct _Container_base0 { }
 }
 
@@ -73,8 +73,8 @@ internal partial class Module1
 		return _Dst;
 	}
 
-	// Writes _Count chars of _Width bytes, from _Ptr or else copies of _Ch, at char _Off of a std::string (ay) or
-	// std::wstring (az), which then ends there; the buffer grows to the heap when it outgrows the inline one.
+	// Writes _Count chars of _Width bytes, from _Ptr or else copies of _Ch, at char _Off of a std::string or
+	// std::wstring, which then ends there; the buffer grows to the heap when it outgrows the inline one.
 	private unsafe static void Put(void* c, uint _Off, void* _Ptr, uint _Count, char _Ch, uint _Width)
 	{
 		uint inlineCount = 16u / _Width;
@@ -125,49 +125,49 @@ internal partial class Module1
 		return data + _Off * _Width;
 	}
 
-	internal unsafe static std.ay* eqr(std.ay* c, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.basic_string* eqr(std.basic_string* c, sbyte* _Ptr, uint _Count)
 	{
 		Put(c, 0u, _Ptr, _Count, '\0', 1u);
 		return c;
 	}
 
-	internal unsafe static std.ay* eqr(std.ay* c, uint _Count, sbyte _Ch)
+	internal unsafe static std.basic_string* eqr(std.basic_string* c, uint _Count, sbyte _Ch)
 	{
 		Put(c, 0u, null, _Count, (char)(byte)_Ch, 1u);
 		return c;
 	}
 
-	internal unsafe static std.ay* eqr(std.ay* c, std.ay* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.basic_string* eqr(std.basic_string* c, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		Put(c, 0u, Part(_Right, _Roff, ref _Count, 1u), _Count, '\0', 1u);
 		return c;
 	}
 
-	internal unsafe static std.az* eay(std.az* c, char* _Ptr, uint _Count)
+	internal unsafe static std.wstring* eay(std.wstring* c, char* _Ptr, uint _Count)
 	{
 		Put(c, 0u, _Ptr, _Count, '\0', 2u);
 		return c;
 	}
 
-	internal unsafe static std.az* eay(std.az* c, uint _Count, char _Ch)
+	internal unsafe static std.wstring* eay(std.wstring* c, uint _Count, char _Ch)
 	{
 		Put(c, 0u, null, _Count, _Ch, 2u);
 		return c;
 	}
 
-	internal unsafe static std.az* eay(std.az* c, std.az* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.wstring* eay(std.wstring* c, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		Put(c, 0u, Part(_Right, _Roff, ref _Count, 2u), _Count, '\0', 2u);
 		return c;
 	}
 
-	internal unsafe static std.az* etw(std.az* c, std.az* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.wstring* etw(std.wstring* c, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		Put(c, *(uint*)((nint)c + 16L), Part(_Right, _Roff, ref _Count, 2u), _Count, '\0', 2u);
 		return c;
 	}
 
-	internal unsafe static std.az* etw(std.az* c, uint _Count, char _Ch)
+	internal unsafe static std.wstring* etw(std.wstring* c, uint _Count, char _Ch)
 	{
 		Put(c, *(uint*)((nint)c + 16L), null, _Count, _Ch, 2u);
 		return c;
@@ -200,7 +200,7 @@ internal partial class Module1
 	}
 
 	// basic_ios<wchar_t>::widen
-	internal unsafe static char euo(std.ei* c, sbyte _Byte)
+	internal unsafe static char euo(std.wios* c, sbyte _Byte)
 	{
 		return (char)(byte)_Byte;
 	}
@@ -223,7 +223,7 @@ internal partial class Module1
 	}
 
 	// istreambuf_iterator<wchar_t>::_Peek: the char at +6, or no stream buffer at the end.
-	internal unsafe static void eus(std.jc* c)
+	internal unsafe static void eus(std.istreambuf_iterator* c)
 	{
 		if (*(uint*)c != 0 && streamBuffers.TryGetValue(*(uint*)c, out Queue<char> chars) && chars.Count > 0)
 		{

@@ -85,7 +85,7 @@ public unsafe class RuleTests
     [InlineData("/home/someone/hydra mappings/left controller for the flight game.map")]
     public void AFileNameIsCarriedWhole(string name)
     {
-        std.ay s;
+        std.basic_string s;
         IntPtr ansi = Marshal.StringToHGlobalAnsi(name);
         Module1.epp(&s, (sbyte*)ansi);
         Marshal.FreeHGlobal(ansi);
@@ -98,7 +98,7 @@ public unsafe class RuleTests
 
         Module1.eqr(&s, (sbyte*)(text + 2), 3u);
         Assert.Equal(name.Substring(2, 3), new string(capacity < 16 ? (sbyte*)&s : *(sbyte**)&s));
-        std.ay moved;
+        std.basic_string moved;
         Module1.mdk(&moved, &s);
         Assert.Equal(name.Substring(2, 3), new string(capacity < 16 ? (sbyte*)&moved : *(sbyte**)&moved));
         Module1.epq(&moved);

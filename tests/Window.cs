@@ -58,12 +58,12 @@ internal sealed class Window : IDisposable
         return (ControllerMapping*)((byte*)(IntPtr)read.Invoke(null, new object[] { Form }) + 212 * controller);
     }
 
-    private unsafe delegate bool FileMethod(std.ay* filename);
+    private unsafe delegate bool FileMethod(std.basic_string* filename);
 
     // Saves (or loads) the current controller's bindings through the window, with the name as the program hands it on.
     public unsafe bool SaveOrLoad(string method, string path)
     {
-        std.ay filename;
+        std.basic_string filename;
         IntPtr name = Marshal.StringToHGlobalAnsi(path);
         Module1.epp(&filename, (sbyte*)name);
         Marshal.FreeHGlobal(name);
