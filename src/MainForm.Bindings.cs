@@ -152,10 +152,10 @@ namespace My05HydraReading
                 }
                 std.basic_string filename;
                 IntPtr name = Marshal.StringToHGlobalAnsi(dialog.FileName);
-                Module1.epp(&filename, (sbyte*)name);
+                Module1.ConstructString(&filename, (sbyte*)name);
                 Marshal.FreeHGlobal(name);
                 bool done = save ? SaveSettings(&filename) : LoadSettings(&filename);
-                Module1.epq(&filename);
+                Module1.DestroyString(&filename);
                 if (!done)
                 {
                     MessageBox.Show(this, string.Format(failure, dialog.FileName), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);

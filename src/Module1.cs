@@ -59,7 +59,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.basic_string* epp(std.basic_string* c)
+	internal unsafe static std.basic_string* ConstructString(std.basic_string* c)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
@@ -67,7 +67,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.basic_string* epp(std.basic_string* c, sbyte* _Ptr)
+	internal unsafe static std.basic_string* ConstructString(std.basic_string* c, sbyte* _Ptr)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
@@ -82,20 +82,20 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((nint)ptr - (nint)_Ptr);
-		eqr(c, _Ptr, (uint)num);
+		Assign(c, _Ptr, (uint)num);
 		return c;
 	}
 
-	internal unsafe static std.basic_string* mdk(std.basic_string* c, std.basic_string* _Right)
+	internal unsafe static std.basic_string* MoveConstructString(std.basic_string* c, std.basic_string* _Right)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
 		*(sbyte*)c = 0;
-		eqr(c, _Right);
+		MoveAssign(c, _Right);
 		return c;
 	}
 
-	internal unsafe static void epq(std.basic_string* c)
+	internal unsafe static void DestroyString(std.basic_string* c)
 	{
 		if (16u <= *(uint*)((nint)c + 20L))
 		{
@@ -136,7 +136,7 @@ internal partial class Module1
 		return *(std.wstreambuf**)((nint)c + 56L);
 	}
 
-	internal unsafe static std.wstring* dzf(std.wstring* c, char* _Ptr)
+	internal unsafe static std.wstring* ConstructString(std.wstring* c, char* _Ptr)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -151,11 +151,11 @@ internal partial class Module1
 			while (*(short*)ptr != 0);
 		}
 		uint count = (uint)(int)((byte*)ptr - (byte*)_Ptr >> 1);
-		eay(c, _Ptr, count);
+		Assign(c, _Ptr, count);
 		return c;
 	}
 
-	internal unsafe static std.basic_string* eqr(std.basic_string* c, std.basic_string* _Right)
+	internal unsafe static std.basic_string* MoveAssign(std.basic_string* c, std.basic_string* _Right)
 	{
 		if ((nint)c != (nint)_Right)
 		{
@@ -183,7 +183,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.basic_string* eqr(std.basic_string* c, sbyte* _Ptr)
+	internal unsafe static std.basic_string* Assign(std.basic_string* c, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0)
@@ -195,24 +195,24 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((nint)ptr - (nint)_Ptr);
-		return eqr(c, _Ptr, (uint)num);
+		return Assign(c, _Ptr, (uint)num);
 	}
 
-	internal unsafe static uint eqs(std.basic_string* c)
+	internal unsafe static uint Size(std.basic_string* c)
 	{
 		return *(uint*)((nint)c + 16L);
 	}
 
-	internal unsafe static std._String_val* eqv(std._String_val* c, std.allocator* _Al)
+	internal unsafe static std._String_val* ConstructStringVal(std._String_val* c, std.allocator* _Al)
 	{
 		return c;
 	}
 
-	internal unsafe static void eqw(std._String_val* c)
+	internal unsafe static void DestroyStringVal(std._String_val* c)
 	{
 	}
 
-	internal unsafe static std.allocator* eab(std.allocator* c)
+	internal unsafe static std.allocator* ConstructAllocator(std.allocator* c)
 	{
 		return c;
 	}
@@ -237,7 +237,7 @@ internal partial class Module1
 		return (char)(*(ushort*)((nint)c + 64L));
 	}
 
-	internal unsafe static std.wstring* eay(std.wstring* c, char* _Ptr)
+	internal unsafe static std.wstring* Assign(std.wstring* c, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		if (*(short*)_Ptr != 0)
@@ -249,10 +249,10 @@ internal partial class Module1
 			while (*(short*)ptr != 0);
 		}
 		uint count = (uint)(int)((byte*)ptr - (byte*)_Ptr >> 1);
-		return eay(c, _Ptr, count);
+		return Assign(c, _Ptr, count);
 	}
 
-	internal unsafe static std.wallocator* ebd(std.wallocator* c)
+	internal unsafe static std.wallocator* ConstructAllocator(std.wallocator* c)
 	{
 		return c;
 	}
@@ -283,17 +283,17 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.basic_string* esg(std.basic_string* c, std.basic_string* _Right)
+	internal unsafe static std.basic_string* CopyAssign(std.basic_string* c, std.basic_string* _Right)
 	{
-		return eqr(c, _Right, 0u, uint.MaxValue);
+		return Assign(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.allocator* esi(std.basic_string* c, std.allocator* _unnamed)
+	internal unsafe static std.allocator* GetAllocator(std.basic_string* c, std.allocator* _unnamed)
 	{
 		return _unnamed;
 	}
 
-	internal unsafe static void esl(std.allocator* c, sbyte* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.allocator* c, sbyte* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -303,7 +303,7 @@ internal partial class Module1
 		return *(std.wostream**)((nint)c + 60L);
 	}
 
-	internal unsafe static std.wstring* dzf(std.wstring* c)
+	internal unsafe static std.wstring* ConstructString(std.wstring* c)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
@@ -311,34 +311,34 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.wstring* dzf(std.wstring* c, char* _Ptr, uint _Count)
+	internal unsafe static std.wstring* ConstructString(std.wstring* c, char* _Ptr, uint _Count)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
 		*(short*)c = 0;
-		eay(c, _Ptr, _Count);
+		Assign(c, _Ptr, _Count);
 		return c;
 	}
 
-	internal unsafe static std.wstring* dzf(std.wstring* c, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal unsafe static std.wstring* ConstructString(std.wstring* c, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
 		*(short*)c = 0;
-		eay(c, _Count, _Ch);
+		Assign(c, _Count, _Ch);
 		return c;
 	}
 
-	internal unsafe static std.wstring* mdi(std.wstring* c, std.wstring* _Right)
+	internal unsafe static std.wstring* MoveConstructString(std.wstring* c, std.wstring* _Right)
 	{
 		*(int*)((nint)c + 20L) = 7;
 		*(int*)((nint)c + 16L) = 0;
 		*(short*)c = 0;
-		eay(c, _Right);
+		MoveAssign(c, _Right);
 		return c;
 	}
 
-	internal unsafe static std.wstring* eay(std.wstring* c, std.wstring* _Right)
+	internal unsafe static std.wstring* MoveAssign(std.wstring* c, std.wstring* _Right)
 	{
 		if ((nint)c != (nint)_Right)
 		{
@@ -366,14 +366,14 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.wstring* esr(std.wstring* c, std.wstring* _Right)
+	internal unsafe static std.wstring* AppendOperator(std.wstring* c, std.wstring* _Right)
 	{
-		return etw(c, _Right, 0u, uint.MaxValue);
+		return Append(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.wstring* esr(std.wstring* c, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal unsafe static std.wstring* AppendOperator(std.wstring* c, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
-		return etw(c, 1u, _Ch);
+		return Append(c, 1u, _Ch);
 	}
 
 	internal unsafe static int est(std.basic_stringbuf* c, int _Mode)
@@ -476,22 +476,22 @@ internal partial class Module1
 		return (char)(*(ushort*)((nint)c + 14L));
 	}
 
-	internal unsafe static std.basic_string* epp(std.basic_string* c, uint _Count, sbyte _Ch)
+	internal unsafe static std.basic_string* ConstructString(std.basic_string* c, uint _Count, sbyte _Ch)
 	{
 		*(int*)((nint)c + 20L) = 15;
 		*(int*)((nint)c + 16L) = 0;
 		*(sbyte*)c = 0;
-		eqr(c, _Count, _Ch);
+		Assign(c, _Count, _Ch);
 		return c;
 	}
 
-	internal unsafe static std.basic_string* mdl(std.basic_string* c, std.basic_string* _Right)
+	internal unsafe static std.basic_string* CopyAssignOperator(std.basic_string* c, std.basic_string* _Right)
 	{
-		return eqr(c, _Right, 0u, uint.MaxValue);
+		return Assign(c, _Right, 0u, uint.MaxValue);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool etr(std.basic_string* c, sbyte* _Ptr)
+	internal unsafe static bool Inside(std.basic_string* c, sbyte* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -541,23 +541,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.wstring* etv(std.wstring* c, std.wstring* _Right)
+	internal unsafe static std.wstring* CopyAssign(std.wstring* c, std.wstring* _Right)
 	{
-		return eay(c, _Right, 0u, uint.MaxValue);
+		return Assign(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.wstring* etw(std.wstring* c, std.wstring* _Right)
+	internal unsafe static std.wstring* Append(std.wstring* c, std.wstring* _Right)
 	{
-		return etw(c, _Right, 0u, uint.MaxValue);
+		return Append(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.wallocator* etx(std.wstring* c, std.wallocator* _unnamed)
+	internal unsafe static std.wallocator* GetAllocator(std.wstring* c, std.wallocator* _unnamed)
 	{
 		return _unnamed;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ety(std.wstring* c, char* _Ptr)
+	internal unsafe static bool Inside(std.wstring* c, char* _Ptr)
 	{
 		if (_Ptr != null)
 		{
@@ -637,22 +637,22 @@ internal partial class Module1
 
 	internal unsafe static void euk(std.numpunct* c)
 	{
-		hmw(*(int*)((nint)c + 8L));
-		hmw(*(int*)((nint)c + 16L));
-		hmw(*(int*)((nint)c + 20L));
+		DeleteArray(*(int*)((nint)c + 8L));
+		DeleteArray(*(int*)((nint)c + 16L));
+		DeleteArray(*(int*)((nint)c + 20L));
 	}
 
-	internal unsafe static uint eum(std.basic_string* _unnamed)
+	internal unsafe static uint MaxSize(std.basic_string* _unnamed)
 	{
 		return uint.MaxValue - 1;
 	}
 
-	internal unsafe static std.wstring* mdr(std.wstring* c, std.wstring* _Right)
+	internal unsafe static std.wstring* CopyAssignOperator(std.wstring* c, std.wstring* _Right)
 	{
-		return eay(c, _Right, 0u, uint.MaxValue);
+		return Assign(c, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static void eup(std.wstring* c, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal unsafe static void AssignChars(std.wstring* c, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		if (_Count == 1)
 		{
@@ -720,7 +720,7 @@ internal partial class Module1
 		*(sbyte*)((nint)c + 4L) = 1;
 	}
 
-	internal unsafe static uint euu(std.allocator* _unnamed)
+	internal unsafe static uint MaxSize(std.allocator* _unnamed)
 	{
 		return uint.MaxValue;
 	}
@@ -841,7 +841,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static sbyte* ewo(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
+	internal unsafe static sbyte* MakeLocaleString(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0)
@@ -853,7 +853,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		uint num = (uint)(int)((nint)ptr - (nint)_Ptr + 1);
-		sbyte* ptr2 = (sbyte*)jgb(num);
+		sbyte* ptr2 = (sbyte*)NewArray(num);
 		if (0u < num)
 		{
 			nint num2 = (nint)ptr2 - (nint)_Ptr;
@@ -1013,7 +1013,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ful(sbyte* _Left, sbyte* _Right)
+	internal unsafe static bool CharEqual(sbyte* _Left, sbyte* _Right)
 	{
 		return (byte)((*_Left == *_Right) ? 1u : 0u) != 0;
 	}
@@ -1146,8 +1146,8 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.basic_string* mdq(std.basic_string* c, std.basic_string* _Right)
+	internal unsafe static std.basic_string* MoveAssignOperator(std.basic_string* c, std.basic_string* _Right)
 	{
-		return eqr(c, _Right);
+		return MoveAssign(c, _Right);
 	}
 }

@@ -57,12 +57,12 @@ internal partial class Module1
 		Marshal.FreeHGlobal((IntPtr)_Ptr);
 	}
 
-	internal unsafe static void* jgb(uint _Size)
+	internal unsafe static void* NewArray(uint _Size)
 	{
 		return @new(_Size);
 	}
 
-	internal unsafe static void hmw(int _Ptr)
+	internal unsafe static void DeleteArray(int _Ptr)
 	{
 		delete((void*)(nint)_Ptr);
 	}
@@ -125,49 +125,49 @@ internal partial class Module1
 		return data + _Off * _Width;
 	}
 
-	internal unsafe static std.basic_string* eqr(std.basic_string* c, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.basic_string* Assign(std.basic_string* c, sbyte* _Ptr, uint _Count)
 	{
 		Put(c, 0u, _Ptr, _Count, '\0', 1u);
 		return c;
 	}
 
-	internal unsafe static std.basic_string* eqr(std.basic_string* c, uint _Count, sbyte _Ch)
+	internal unsafe static std.basic_string* Assign(std.basic_string* c, uint _Count, sbyte _Ch)
 	{
 		Put(c, 0u, null, _Count, (char)(byte)_Ch, 1u);
 		return c;
 	}
 
-	internal unsafe static std.basic_string* eqr(std.basic_string* c, std.basic_string* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.basic_string* Assign(std.basic_string* c, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		Put(c, 0u, Part(_Right, _Roff, ref _Count, 1u), _Count, '\0', 1u);
 		return c;
 	}
 
-	internal unsafe static std.wstring* eay(std.wstring* c, char* _Ptr, uint _Count)
+	internal unsafe static std.wstring* Assign(std.wstring* c, char* _Ptr, uint _Count)
 	{
 		Put(c, 0u, _Ptr, _Count, '\0', 2u);
 		return c;
 	}
 
-	internal unsafe static std.wstring* eay(std.wstring* c, uint _Count, char _Ch)
+	internal unsafe static std.wstring* Assign(std.wstring* c, uint _Count, char _Ch)
 	{
 		Put(c, 0u, null, _Count, _Ch, 2u);
 		return c;
 	}
 
-	internal unsafe static std.wstring* eay(std.wstring* c, std.wstring* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.wstring* Assign(std.wstring* c, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		Put(c, 0u, Part(_Right, _Roff, ref _Count, 2u), _Count, '\0', 2u);
 		return c;
 	}
 
-	internal unsafe static std.wstring* etw(std.wstring* c, std.wstring* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.wstring* Append(std.wstring* c, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		Put(c, *(uint*)((nint)c + 16L), Part(_Right, _Roff, ref _Count, 2u), _Count, '\0', 2u);
 		return c;
 	}
 
-	internal unsafe static std.wstring* etw(std.wstring* c, uint _Count, char _Ch)
+	internal unsafe static std.wstring* Append(std.wstring* c, uint _Count, char _Ch)
 	{
 		Put(c, *(uint*)((nint)c + 16L), null, _Count, _Ch, 2u);
 		return c;

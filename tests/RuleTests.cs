@@ -87,21 +87,21 @@ public unsafe class RuleTests
     {
         std.basic_string s;
         IntPtr ansi = Marshal.StringToHGlobalAnsi(name);
-        Module1.epp(&s, (sbyte*)ansi);
+        Module1.ConstructString(&s, (sbyte*)ansi);
         Marshal.FreeHGlobal(ansi);
         uint capacity = *(uint*)((byte*)&s + 20);
         sbyte* text = capacity < 16 ? (sbyte*)&s : *(sbyte**)&s;
         Assert.Equal(name.Length < 16, capacity == 15);
         Assert.True(capacity >= name.Length);
-        Assert.Equal((uint)name.Length, Module1.eqs(&s));
+        Assert.Equal((uint)name.Length, Module1.Size(&s));
         Assert.Equal(name, new string(text));
 
-        Module1.eqr(&s, (sbyte*)(text + 2), 3u);
+        Module1.Assign(&s, (sbyte*)(text + 2), 3u);
         Assert.Equal(name.Substring(2, 3), new string(capacity < 16 ? (sbyte*)&s : *(sbyte**)&s));
         std.basic_string moved;
-        Module1.mdk(&moved, &s);
+        Module1.MoveConstructString(&moved, &s);
         Assert.Equal(name.Substring(2, 3), new string(capacity < 16 ? (sbyte*)&moved : *(sbyte**)&moved));
-        Module1.epq(&moved);
-        Module1.epq(&s);
+        Module1.DestroyString(&moved);
+        Module1.DestroyString(&s);
     }
 }

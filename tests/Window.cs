@@ -65,11 +65,11 @@ internal sealed class Window : IDisposable
     {
         std.basic_string filename;
         IntPtr name = Marshal.StringToHGlobalAnsi(path);
-        Module1.epp(&filename, (sbyte*)name);
+        Module1.ConstructString(&filename, (sbyte*)name);
         Marshal.FreeHGlobal(name);
         MethodInfo handler = typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance);
         bool done = ((FileMethod)Delegate.CreateDelegate(typeof(FileMethod), Form, handler))(&filename);
-        Module1.epq(&filename);
+        Module1.DestroyString(&filename);
         return done;
     }
 
