@@ -113,7 +113,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void epu(std.wios* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	internal unsafe static void SetState(std.wios* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
 	{
 		if (_State != 0)
 		{
@@ -127,11 +127,11 @@ internal partial class Module1
 			{
 				num2 = num;
 			}
-			eoq((std.ios_base*)c, num2, _Reraise);
+			Clear((std.ios_base*)c, num2, _Reraise);
 		}
 	}
 
-	internal unsafe static std.wstreambuf* epv(std.wios* c)
+	internal unsafe static std.wstreambuf* Rdbuf(std.wios* c)
 	{
 		return *(std.wstreambuf**)((nint)c + 56L);
 	}
@@ -217,7 +217,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void eqx(std.wios* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
+	internal unsafe static void Clear(std.wios* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
 	{
 		int num;
 		if (*(int*)((nint)c + 56L) == 0)
@@ -228,11 +228,11 @@ internal partial class Module1
 		{
 			num = _State;
 		}
-		eoq((std.ios_base*)c, num, _Reraise);
+		Clear((std.ios_base*)c, num, _Reraise);
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char eqy(std.wios* c)
+	internal unsafe static char Fill(std.wios* c)
 	{
 		return (char)(*(ushort*)((nint)c + 64L));
 	}
@@ -257,7 +257,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static std.ostreambuf_iterator* erx(std.ostreambuf_iterator* c, std.wstreambuf* _Sb)
+	internal unsafe static std.ostreambuf_iterator* ConstructIterator(std.ostreambuf_iterator* c, std.wstreambuf* _Sb)
 	{
 		*(sbyte*)c = 0;
 		*(std.wstreambuf**)((nint)c + 4L) = _Sb;
@@ -265,17 +265,17 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ery(std.ostreambuf_iterator* c)
+	internal unsafe static bool Failed(std.ostreambuf_iterator* c)
 	{
 		return *(byte*)c != 0;
 	}
 
-	internal unsafe static long erz(std.fpos* c)
+	internal unsafe static long ToStreamOffset(std.fpos* c)
 	{
 		return (long)(*(int*)((nint)c + 8L)) + *(long*)c;
 	}
 
-	internal unsafe static std.istreambuf_iterator* esd(std.istreambuf_iterator* c, std.wstreambuf* _Sb)
+	internal unsafe static std.istreambuf_iterator* ConstructIterator(std.istreambuf_iterator* c, std.wstreambuf* _Sb)
 	{
 		*(std.wstreambuf**)c = _Sb;
 		int num = ((_Sb == null) ? 1 : 0);
@@ -298,7 +298,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal unsafe static std.wostream* eso(std.wios* c)
+	internal unsafe static std.wostream* Tie(std.wios* c)
 	{
 		return *(std.wostream**)((nint)c + 60L);
 	}
@@ -376,7 +376,7 @@ internal partial class Module1
 		return Append(c, 1u, _Ch);
 	}
 
-	internal unsafe static int est(std.basic_stringbuf* c, int _Mode)
+	internal unsafe static int Getstate(std.basic_stringbuf* c, int _Mode)
 	{
 		int num = 0;
 		if ((_Mode & 1) == 0)
@@ -398,7 +398,7 @@ internal partial class Module1
 		return num;
 	}
 
-	internal unsafe static sbyte* esw(std.num_put* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	internal unsafe static sbyte* FloatFormat(std.num_put* c, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		*_Fmt = 37;
 		sbyte* ptr = (sbyte*)((nint)_Fmt + 1);
@@ -428,7 +428,7 @@ internal partial class Module1
 		return _Fmt;
 	}
 
-	internal unsafe static sbyte* esy(std.num_put* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	internal unsafe static sbyte* IntegerFormat(std.num_put* c, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		*_Fmt = 37;
 		sbyte* ptr = (sbyte*)((nint)_Fmt + 1);
@@ -465,13 +465,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char eth(std.numpunct* c)
+	internal unsafe static char DecimalPoint(std.numpunct* c)
 	{
 		return (char)(*(ushort*)((nint)c + 12L));
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char eti(std.numpunct* c)
+	internal unsafe static char ThousandsSep(std.numpunct* c)
 	{
 		return (char)(*(ushort*)((nint)c + 14L));
 	}
@@ -524,20 +524,20 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static void ett(std.wios* c, std.wstreambuf* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
+	internal unsafe static void Init(std.wios* c, std.wstreambuf* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
 	{
-		epf((std.ios_base*)c);
+		Init((std.ios_base*)c);
 		*(std.wstreambuf**)((nint)c + 56L) = _Strbuf;
 		*(int*)((nint)c + 60L) = 0;
-		*(char*)((nint)c + 64L) = euo(c, 32);
+		*(char*)((nint)c + 64L) = Widen(c, 32);
 		if (*(int*)((nint)c + 56L) == 0)
 		{
 			int num = *(int*)((nint)c + 12L) | 4 | 4;
-			eoq((std.ios_base*)c, num, false);
+			Clear((std.ios_base*)c, num, false);
 		}
 		if (_Isstd)
 		{
-			hqj((std.ios_base*)c);
+			AddStd((std.ios_base*)c);
 		}
 	}
 
@@ -590,40 +590,40 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static std.ostreambuf_iterator* eub(std.ostreambuf_iterator* c, [MarshalAs(UnmanagedType.U2)] char _Right)
+	internal unsafe static std.ostreambuf_iterator* AssignOperator(std.ostreambuf_iterator* c, [MarshalAs(UnmanagedType.U2)] char _Right)
 	{
 		uint num = (uint)(*(int*)((nint)c + 4L));
-		if (num == 0 || 65535 == ere(num, _Right))
+		if (num == 0 || 65535 == PutChar(num, _Right))
 		{
 			*(sbyte*)c = 1;
 		}
 		return c;
 	}
 
-	internal unsafe static std.ostreambuf_iterator* euc(std.ostreambuf_iterator* c)
+	internal unsafe static std.ostreambuf_iterator* DereferenceOperator(std.ostreambuf_iterator* c)
 	{
 		return c;
 	}
 
-	internal unsafe static std.ostreambuf_iterator* eud(std.ostreambuf_iterator* c)
+	internal unsafe static std.ostreambuf_iterator* IncrementOperator(std.ostreambuf_iterator* c)
 	{
 		return c;
 	}
 
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal unsafe static char euf(std.istreambuf_iterator* c)
+	internal unsafe static char DereferenceOperator(std.istreambuf_iterator* c)
 	{
 		if (*(byte*)((nint)c + 4L) == 0)
 		{
-			eus(c);
+			Peek(c);
 		}
 		return (char)(*(ushort*)((nint)c + 6L));
 	}
 
-	internal unsafe static std.istreambuf_iterator* eug(std.istreambuf_iterator* c)
+	internal unsafe static std.istreambuf_iterator* IncrementOperator(std.istreambuf_iterator* c)
 	{
 		uint num = (uint)(*(int*)c);
-		if (num != 0 && 65535 != erd(num))
+		if (num != 0 && 65535 != BumpChar(num))
 		{
 			*(sbyte*)((nint)c + 4L) = 0;
 		}
@@ -635,7 +635,7 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void euk(std.numpunct* c)
+	internal unsafe static void Tidy(std.numpunct* c)
 	{
 		DeleteArray(*(int*)((nint)c + 8L));
 		DeleteArray(*(int*)((nint)c + 16L));
@@ -691,7 +691,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int euq(std.num_get* c, [MarshalAs(UnmanagedType.U2)] char _Dig, [MarshalAs(UnmanagedType.U2)] char _E0, [MarshalAs(UnmanagedType.U2)] char _Al, [MarshalAs(UnmanagedType.U2)] char _Au)
+	internal unsafe static int DigitValue(std.num_get* c, [MarshalAs(UnmanagedType.U2)] char _Dig, [MarshalAs(UnmanagedType.U2)] char _E0, [MarshalAs(UnmanagedType.U2)] char _Al, [MarshalAs(UnmanagedType.U2)] char _Au)
 	{
 		if ((uint)_E0 <= (uint)_Dig && _Dig <= _E0 + 9)
 		{
@@ -708,10 +708,10 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal unsafe static void eur(std.istreambuf_iterator* c)
+	internal unsafe static void Inc(std.istreambuf_iterator* c)
 	{
 		uint num = (uint)(*(int*)c);
-		if (num != 0 && 65535 != erd(num))
+		if (num != 0 && 65535 != BumpChar(num))
 		{
 			*(sbyte*)((nint)c + 4L) = 0;
 			return;
@@ -736,21 +736,21 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evf(std.allocator* _unnamed, std.allocator* _unnamed2)
+	internal unsafe static bool NotEqualOperator(std.allocator* _unnamed, std.allocator* _unnamed2)
 	{
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evm(std.istreambuf_iterator* _Left, std.istreambuf_iterator* _Right)
+	internal unsafe static bool EqualOperator(std.istreambuf_iterator* _Left, std.istreambuf_iterator* _Right)
 	{
 		if (*(byte*)((nint)_Left + 4L) == 0)
 		{
-			eus(_Left);
+			Peek(_Left);
 		}
 		if (*(byte*)((nint)_Right + 4L) == 0)
 		{
-			eus(_Right);
+			Peek(_Right);
 		}
 		return (*(int*)_Left == 0) == (*(int*)_Right == 0);
 	}
@@ -766,35 +766,35 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evp(std.wallocator* _unnamed, std.wallocator* _unnamed2)
+	internal unsafe static bool NotEqualOperator(std.wallocator* _unnamed, std.wallocator* _unnamed2)
 	{
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evq(std.istreambuf_iterator* _Left, std.istreambuf_iterator* _Right)
+	internal unsafe static bool NotEqualOperator(std.istreambuf_iterator* _Left, std.istreambuf_iterator* _Right)
 	{
 		if (*(byte*)((nint)_Left + 4L) == 0)
 		{
-			eus(_Left);
+			Peek(_Left);
 		}
 		if (*(byte*)((nint)_Right + 4L) == 0)
 		{
-			eus(_Right);
+			Peek(_Right);
 		}
 		return (*(int*)_Left == 0) != (*(int*)_Right == 0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool evv(std.istreambuf_iterator* c, std.istreambuf_iterator* _Right)
+	internal unsafe static bool Equal(std.istreambuf_iterator* c, std.istreambuf_iterator* _Right)
 	{
 		if (*(byte*)((nint)c + 4L) == 0)
 		{
-			eus(c);
+			Peek(c);
 		}
 		if (*(byte*)((nint)_Right + 4L) == 0)
 		{
-			eus(_Right);
+			Peek(_Right);
 		}
 		return (*(int*)c == 0) == (*(int*)_Right == 0);
 	}
@@ -825,7 +825,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ewk(std.allocator* c, std.allocator* _unnamed)
+	internal unsafe static bool EqualOperator(std.allocator* c, std.allocator* _unnamed)
 	{
 		return true;
 	}
@@ -836,7 +836,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ewn(std.wallocator* c, std.wallocator* _unnamed)
+	internal unsafe static bool EqualOperator(std.wallocator* c, std.wallocator* _unnamed)
 	{
 		return true;
 	}

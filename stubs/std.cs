@@ -174,7 +174,7 @@ internal partial class Module1
 	}
 
 	// ios_base::clear: the state at +12, the exception mask at +16.
-	internal unsafe static void eoq(std.ios_base* c, int _State, bool _Reraise)
+	internal unsafe static void Clear(std.ios_base* c, int _State, bool _Reraise)
 	{
 		*(int*)((nint)c + 12L) = _State & 0x17;
 		if ((_State & *(int*)((nint)c + 16L)) != 0)
@@ -184,7 +184,7 @@ internal partial class Module1
 	}
 
 	// ios_base::_Init: good state, no exceptions, skipws | dec, precision 6, width 0.
-	internal unsafe static void epf(std.ios_base* c)
+	internal unsafe static void Init(std.ios_base* c)
 	{
 		*(int*)((nint)c + 12L) = 0;
 		*(int*)((nint)c + 16L) = 0;
@@ -194,19 +194,19 @@ internal partial class Module1
 	}
 
 	// ios_base::_Addstd: numbers a standard stream in its _Stdstr (+4).
-	internal unsafe static void hqj(std.ios_base* c)
+	internal unsafe static void AddStd(std.ios_base* c)
 	{
 		*(int*)((nint)c + 4L) = ++standardStreams;
 	}
 
 	// basic_ios<wchar_t>::widen
-	internal unsafe static char euo(std.wios* c, sbyte _Byte)
+	internal unsafe static char Widen(std.wios* c, sbyte _Byte)
 	{
 		return (char)(byte)_Byte;
 	}
 
 	// basic_streambuf<wchar_t>::sputc: 65535 (WEOF) when it can't.
-	internal static int ere(uint _Strbuf, char _Ch)
+	internal static int PutChar(uint _Strbuf, char _Ch)
 	{
 		if (!streamBuffers.TryGetValue(_Strbuf, out Queue<char> chars))
 		{
@@ -217,13 +217,13 @@ internal partial class Module1
 	}
 
 	// basic_streambuf<wchar_t>::sbumpc
-	internal static int erd(uint _Strbuf)
+	internal static int BumpChar(uint _Strbuf)
 	{
 		return (streamBuffers.TryGetValue(_Strbuf, out Queue<char> chars) && chars.Count > 0) ? chars.Dequeue() : 65535;
 	}
 
 	// istreambuf_iterator<wchar_t>::_Peek: the char at +6, or no stream buffer at the end.
-	internal unsafe static void eus(std.istreambuf_iterator* c)
+	internal unsafe static void Peek(std.istreambuf_iterator* c)
 	{
 		if (*(uint*)c != 0 && streamBuffers.TryGetValue(*(uint*)c, out Queue<char> chars) && chars.Count > 0)
 		{
