@@ -18,7 +18,8 @@ internal struct AxisMapping
 	public bool Invert;
 }
 
-// The bindings of one controller, at the offsets that Module1 (eph, fvt, fvu, fvv) uses.
+// The bindings of one controller, at the offsets that Module1 (ConstructControllerMapping, SetButton, AddRangedAxis,
+// AddUnitAxis) uses.
 [StructLayout(LayoutKind.Explicit, Size = 212)]
 internal struct ControllerMapping
 {

@@ -90,7 +90,7 @@ internal partial class Module1
 	// Makes the JoystickManagement, starts Sixense and opens the PPJoy joysticks 1..16 (one that can't be opened is skipped).
 	internal unsafe static JoystickManagement* CreateJoystickManagement()
 	{
-		JoystickManagement* c = fvk((JoystickManagement*)@new((uint)sizeof(JoystickManagement)));
+		JoystickManagement* c = ConstructJoystickManagement((JoystickManagement*)@new((uint)sizeof(JoystickManagement)));
 		sixenseInit();
 		for (int i = 0; i < 16; i++)
 		{
@@ -109,7 +109,7 @@ internal partial class Module1
 			}
 		}
 		sixenseExit();
-		fvl(c);
+		DestructJoystickManagement(c);
 	}
 
 	// One tick: identifies the left and right controller (enabled, docked, saying their hand); once both are known,
@@ -181,25 +181,25 @@ internal partial class Module1
 		const float degrees = (float)(180.0 / Math.PI);
 		for (int b = 0; b < 7; b++)
 		{
-			fvt(states, (ButtonMapping*)&m->Button1Joystick + b, (d->buttons & buttonBits[b]) != 0);
+			SetButton(states, (ButtonMapping*)&m->Button1Joystick + b, (d->buttons & buttonBits[b]) != 0);
 		}
 		for (int k = 0; k < 3; k++)
 		{
-			fvu(states, (AxisMapping*)&m->AxisXJoystick + k, d->pos[k] - origin[k]);
+			AddRangedAxis(states, (AxisMapping*)&m->AxisXJoystick + k, d->pos[k] - origin[k]);
 		}
-		fvu(states, (AxisMapping*)&m->AxisPitchJoystick, asinf(-d->rot_mat[7]) * degrees);
-		fvu(states, (AxisMapping*)&m->AxisYawJoystick, atan2f(-d->rot_mat[6], d->rot_mat[8]) * degrees);
-		fvu(states, (AxisMapping*)&m->AxisRollJoystick, atan2f(-d->rot_mat[1], d->rot_mat[4]) * degrees);
+		AddRangedAxis(states, (AxisMapping*)&m->AxisPitchJoystick, asinf(-d->rot_mat[7]) * degrees);
+		AddRangedAxis(states, (AxisMapping*)&m->AxisYawJoystick, atan2f(-d->rot_mat[6], d->rot_mat[8]) * degrees);
+		AddRangedAxis(states, (AxisMapping*)&m->AxisRollJoystick, atan2f(-d->rot_mat[1], d->rot_mat[4]) * degrees);
 		ApplyStick(states, m->JoystickXType, (ButtonMapping*)&m->JoystickXJoystick, d->joystick_x);
 		ApplyStick(states, m->JoystickYType, (ButtonMapping*)&m->JoystickYJoystick, -d->joystick_y);
 		if (m->TriggerType != 0)
 		{
 			float value = m->TriggerFullAxis ? (2f * d->trigger - 1f) : d->trigger;
-			fvv(states, (AxisMapping*)&m->TriggerJoystick, m->TriggerAxisInvert ? (-value) : value);
+			AddUnitAxis(states, (AxisMapping*)&m->TriggerJoystick, m->TriggerAxisInvert ? (-value) : value);
 		}
 		else
 		{
-			fvt(states, (ButtonMapping*)&m->TriggerJoystick, d->trigger > 0.5f);
+			SetButton(states, (ButtonMapping*)&m->TriggerJoystick, d->trigger > 0.5f);
 		}
 	}
 
@@ -208,11 +208,11 @@ internal partial class Module1
 	{
 		if (type != 0)
 		{
-			fvv(states, (AxisMapping*)min, value);
+			AddUnitAxis(states, (AxisMapping*)min, value);
 			return;
 		}
-		fvt(states, min, value < -0.5f);
-		fvt(states, min + 1, value > 0.5f);
+		SetButton(states, min, value < -0.5f);
+		SetButton(states, min + 1, value > 0.5f);
 	}
 
 	// All of buttonBits.

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static ControllerMapping* eph(ControllerMapping* c)
+	internal unsafe static ControllerMapping* ConstructControllerMapping(ControllerMapping* c)
 	{
 		*(sbyte*)((nint)c + 152L) = 1;
 		*(sbyte*)((nint)c + 172L) = 1;
@@ -1042,13 +1042,13 @@ internal partial class Module1
 		bml = 32;
 	}
 
-	internal unsafe static JoystickManagement* fvk(JoystickManagement* c)
+	internal unsafe static JoystickManagement* ConstructJoystickManagement(JoystickManagement* c)
 	{
 		int num = 1;
 		ControllerMapping* ptr = (ControllerMapping*)c;
 		do
 		{
-			eph((ControllerMapping*)ptr);
+			ConstructControllerMapping((ControllerMapping*)ptr);
 			ptr = (ControllerMapping*)((nint)ptr + 212L);
 			num--;
 		}
@@ -1075,11 +1075,11 @@ internal partial class Module1
 		return c;
 	}
 
-	internal unsafe static void fvl(JoystickManagement* _unnamed)
+	internal unsafe static void DestructJoystickManagement(JoystickManagement* _unnamed)
 	{
 	}
 
-	internal unsafe static void fvt(JoystickState* joyStates, ButtonMapping* bm, [MarshalAs(UnmanagedType.U1)] bool pressed)
+	internal unsafe static void SetButton(JoystickState* joyStates, ButtonMapping* bm, [MarshalAs(UnmanagedType.U1)] bool pressed)
 	{
 		int num = *(int*)bm;
 		if (num != -1)
@@ -1088,7 +1088,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void fvu(JoystickState* joyStates, AxisMapping* am, float position)
+	internal unsafe static void AddRangedAxis(JoystickState* joyStates, AxisMapping* am, float position)
 	{
 		int num = *(int*)am;
 		if (num != -1)
@@ -1126,7 +1126,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void fvv(JoystickState* joyStates, AxisMapping* am, float position)
+	internal unsafe static void AddUnitAxis(JoystickState* joyStates, AxisMapping* am, float position)
 	{
 		int num = *(int*)am;
 		if (num != -1)

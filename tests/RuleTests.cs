@@ -26,26 +26,26 @@ public unsafe class RuleTests
         JoystickState* states = stackalloc JoystickState[2];
         Centred(states);
         AxisMapping axis = new AxisMapping { Joystick = 1, Axis = 2, Range = 100 };
-        Module1.fvu(states, &axis, 50f);
+        Module1.AddRangedAxis(states, &axis, 50f);
         Assert.Equal(24576, Axis(states, 1, 2));
         Assert.Equal(16384, Axis(states, 0, 2));
 
         Centred(states);
-        Module1.fvu(states, &axis, 250f);
+        Module1.AddRangedAxis(states, &axis, 250f);
         Assert.Equal(32767, Axis(states, 1, 2));
 
         Centred(states);
-        Module1.fvu(states, &axis, -250f);
+        Module1.AddRangedAxis(states, &axis, -250f);
         Assert.Equal(1, Axis(states, 1, 2));
 
         Centred(states);
         axis.Invert = true;
-        Module1.fvu(states, &axis, 25f);
+        Module1.AddRangedAxis(states, &axis, 25f);
         Assert.Equal(12288, Axis(states, 1, 2));
 
         Centred(states);
         axis.Range = 0;
-        Module1.fvu(states, &axis, 25f);
+        Module1.AddRangedAxis(states, &axis, 25f);
         Assert.Equal(16384, Axis(states, 1, 2));
     }
 
@@ -55,11 +55,11 @@ public unsafe class RuleTests
         JoystickState* states = stackalloc JoystickState[2];
         Centred(states);
         AxisMapping axis = new AxisMapping { Joystick = 0, Axis = 7 };
-        Module1.fvv(states, &axis, -0.5f);
+        Module1.AddUnitAxis(states, &axis, -0.5f);
         Assert.Equal(8192, Axis(states, 0, 7));
 
         Centred(states);
-        Module1.fvv(states, &axis, 1f);
+        Module1.AddUnitAxis(states, &axis, 1f);
         Assert.Equal(32767, Axis(states, 0, 7));
     }
 
@@ -69,14 +69,14 @@ public unsafe class RuleTests
         JoystickState* states = stackalloc JoystickState[2];
         states[1].Digital[4] = 7;
         ButtonMapping none = new ButtonMapping { Joystick = -1, Button = 4 };
-        Module1.fvt(states, &none, true);
+        Module1.SetButton(states, &none, true);
         Assert.Equal(7, states[1].Digital[4]);
         Assert.Equal(0, states[0].Digital[4]);
 
         ButtonMapping bound = new ButtonMapping { Joystick = 1, Button = 4 };
-        Module1.fvt(states, &bound, true);
+        Module1.SetButton(states, &bound, true);
         Assert.Equal(1, states[1].Digital[4]);
-        Module1.fvt(states, &bound, false);
+        Module1.SetButton(states, &bound, false);
         Assert.Equal(0, states[1].Digital[4]);
     }
 
