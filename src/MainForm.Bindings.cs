@@ -19,7 +19,7 @@ namespace My05HydraReading
         {
             InitComboBoxes();
             WriteBindings((ControllerMapping*)mJoystickManagement);
-            WriteBindings((ControllerMapping*)((byte*)mJoystickManagement + 212));
+            WriteBindings((ControllerMapping*)((byte*)mJoystickManagement + sizeof(ControllerMapping)));
             ApplySettings();
             mInitialized = true;
             mTimer.Start();
@@ -46,7 +46,7 @@ namespace My05HydraReading
             {
                 return;
             }
-            WriteBindings((ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex));
+            WriteBindings((ControllerMapping*)((byte*)mJoystickManagement + sizeof(ControllerMapping) * mControllerChoice.SelectedIndex));
             ProcessRadioButtons();
         }
 
@@ -165,7 +165,7 @@ namespace My05HydraReading
 
         private unsafe bool LoadSettings(std.basic_string* filename)
         {
-            if (!Module1.LoadControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex), filename))
+            if (!Module1.LoadControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + sizeof(ControllerMapping) * mControllerChoice.SelectedIndex), filename))
             {
                 return false;
             }

@@ -1471,7 +1471,7 @@ namespace My05HydraReading
         private unsafe void ApplySettings()
         {
             mIgnoreBindingChanges = true;
-            ControllerMapping* controller = (ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex);
+            ControllerMapping* controller = (ControllerMapping*)((byte*)mJoystickManagement + sizeof(ControllerMapping) * mControllerChoice.SelectedIndex);
             mButton1Joy.SelectedIndex = controller->Button1Joystick + 1;
             mButton1Button.SelectedIndex = controller->Button1Button;
             mButton2Joy.SelectedIndex = controller->Button2Joystick + 1;
@@ -1609,7 +1609,7 @@ namespace My05HydraReading
 
         private unsafe bool SaveSettings(std.basic_string* filename)
         {
-            return Module1.SaveControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + 212 * mControllerChoice.SelectedIndex), filename);
+            return Module1.SaveControllerMapping((ControllerMapping*)((byte*)mJoystickManagement + sizeof(ControllerMapping) * mControllerChoice.SelectedIndex), filename);
         }
     }
 }

@@ -161,7 +161,7 @@ internal partial class Module1
 		}
 		for (int side = 0; side < 2; side++)
 		{
-			ApplyController(states, (ControllerMapping*)((byte*)c + 212 * side), data + c->ControllerIndex[side], c->Origin + side * 3);
+			ApplyController(states, (ControllerMapping*)((byte*)c + sizeof(ControllerMapping) * side), data + c->ControllerIndex[side], c->Origin + side * 3);
 		}
 		uint returned;
 		for (int j = 0; j < 16; j++)
@@ -179,7 +179,7 @@ internal partial class Module1
 	private unsafe static void ApplyController(JoystickState* states, ControllerMapping* m, sixenseControllerData* d, float* origin)
 	{
 		const float degrees = (float)(180.0 / Math.PI);
-		for (int b = 0; b < 7; b++)
+		for (int b = 0; b < buttonBits.Length; b++)
 		{
 			SetButton(states, (ButtonMapping*)&m->Button1Joystick + b, (d->buttons & buttonBits[b]) != 0);
 		}

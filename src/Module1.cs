@@ -1049,7 +1049,7 @@ internal partial class Module1
 		do
 		{
 			ConstructControllerMapping((ControllerMapping*)ptr);
-			ptr = (ControllerMapping*)((nint)ptr + 212L);
+			ptr = (ControllerMapping*)((nint)ptr + sizeof(ControllerMapping));
 			num--;
 		}
 		while (num >= 0);
@@ -1084,7 +1084,7 @@ internal partial class Module1
 		int num = *(int*)bm;
 		if (num != -1)
 		{
-			*(sbyte*)((nint)joyStates + (num * 54 + *(int*)((nint)bm + 4L)) + 38L) = (sbyte)(pressed ? 1 : 0);
+			*(sbyte*)((nint)joyStates + (num * sizeof(JoystickState) + *(int*)((nint)bm + 4L)) + 38L) = (sbyte)(pressed ? 1 : 0);
 		}
 	}
 
@@ -1108,12 +1108,12 @@ internal partial class Module1
 			{
 				position = 0f - position;
 			}
-			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * 54 + 5);
+			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * sizeof(JoystickState) + 5);
 			if (num2 != 0f)
 			{
 				*ptr += (int)((double)position / (double)(*(int*)((nint)am + 8L)) * 16384.0);
 			}
-			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * 54 + 5);
+			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * sizeof(JoystickState) + 5);
 			int num5 = *ptr2;
 			if (num5 < 1)
 			{
@@ -1131,9 +1131,9 @@ internal partial class Module1
 		int num = *(int*)am;
 		if (num != -1)
 		{
-			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * 54 + 5);
+			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * sizeof(JoystickState) + 5);
 			*ptr += (int)((double)position * 16384.0);
-			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * 54 + 5);
+			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * sizeof(JoystickState) + 5);
 			int num2 = *ptr2;
 			if (num2 < 1)
 			{

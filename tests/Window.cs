@@ -55,7 +55,7 @@ internal sealed class Window : IDisposable
         il.Emit(OpCodes.Ldarg_0);
         il.Emit(OpCodes.Ldfld, typeof(MainForm).GetField("mJoystickManagement", BindingFlags.NonPublic | BindingFlags.Instance));
         il.Emit(OpCodes.Ret);
-        return (ControllerMapping*)((byte*)(IntPtr)read.Invoke(null, new object[] { Form }) + 212 * controller);
+        return (ControllerMapping*)((byte*)(IntPtr)read.Invoke(null, new object[] { Form }) + sizeof(ControllerMapping) * controller);
     }
 
     private unsafe delegate bool FileMethod(std.basic_string* filename);
