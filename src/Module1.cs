@@ -1081,67 +1081,63 @@ internal partial class Module1
 
 	internal unsafe static void SetButton(JoystickState* joyStates, ButtonMapping* bm, [MarshalAs(UnmanagedType.U1)] bool pressed)
 	{
-		int num = *(int*)bm;
-		if (num != -1)
+		int joystick = *(int*)bm;
+		if (joystick != -1)
 		{
-			*(sbyte*)((nint)joyStates + (num * sizeof(JoystickState) + *(int*)((nint)bm + 4L)) + 38L) = (sbyte)(pressed ? 1 : 0);
+			*(sbyte*)((nint)joyStates + (joystick * sizeof(JoystickState) + *(int*)((nint)bm + 4L)) + 38L) = (sbyte)(pressed ? 1 : 0);
 		}
 	}
 
 	internal unsafe static void AddRangedAxis(JoystickState* joyStates, AxisMapping* am, float position)
 	{
-		int num = *(int*)am;
-		if (num != -1)
+		int joystick = *(int*)am;
+		if (joystick != -1)
 		{
-			float num2 = *(int*)((nint)am + 8L);
-			float num3 = 0f - num2;
-			float num4 = num2;
-			if ((double)position < (double)num3)
+			float range = *(int*)((nint)am + 8L);
+			if (position < -range)
 			{
-				position = num3;
+				position = -range;
 			}
-			if ((double)position > (double)num4)
+			if (position > range)
 			{
-				position = num4;
+				position = range;
 			}
 			if (*(sbyte*)((nint)am + 12L) != 0)
 			{
-				position = 0f - position;
+				position = -position;
 			}
-			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * sizeof(JoystickState) + 5);
-			if (num2 != 0f)
+			int* axis = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + joystick * sizeof(JoystickState) + 5);
+			if (range != 0f)
 			{
-				*ptr += (int)((double)position / (double)(*(int*)((nint)am + 8L)) * 16384.0);
+				*axis += (int)((double)position / (double)(*(int*)((nint)am + 8L)) * 16384.0);
 			}
-			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * sizeof(JoystickState) + 5);
-			int num5 = *ptr2;
-			if (num5 < 1)
+			int value = *axis;
+			if (value < 1)
 			{
-				*ptr2 = 1;
+				*axis = 1;
 			}
-			else if (num5 > short.MaxValue)
+			else if (value > short.MaxValue)
 			{
-				*ptr2 = short.MaxValue;
+				*axis = short.MaxValue;
 			}
 		}
 	}
 
 	internal unsafe static void AddUnitAxis(JoystickState* joyStates, AxisMapping* am, float position)
 	{
-		int num = *(int*)am;
-		if (num != -1)
+		int joystick = *(int*)am;
+		if (joystick != -1)
 		{
-			int* ptr = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + num * sizeof(JoystickState) + 5);
-			*ptr += (int)((double)position * 16384.0);
-			int* ptr2 = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + *(int*)am * sizeof(JoystickState) + 5);
-			int num2 = *ptr2;
-			if (num2 < 1)
+			int* axis = (int*)(4 * *(int*)((nint)am + 4L) + (nint)joyStates + joystick * sizeof(JoystickState) + 5);
+			*axis += (int)((double)position * 16384.0);
+			int value = *axis;
+			if (value < 1)
 			{
-				*ptr2 = 1;
+				*axis = 1;
 			}
-			else if (num2 > short.MaxValue)
+			else if (value > short.MaxValue)
 			{
-				*ptr2 = short.MaxValue;
+				*axis = short.MaxValue;
 			}
 		}
 	}
