@@ -93,9 +93,8 @@ namespace My05HydraReading
             tmp = mJoystickManagement;
             if (tmp != null)
             {
-                JoystickManagement* tmp2 = tmp;
-                Module1.DestroyJoystickManagement(tmp2);
-                Module1.delete((void*)tmp2);
+                Module1.DestroyJoystickManagement(tmp);
+                Module1.delete(tmp);
                 mJoystickManagement = null;
             }
         }

@@ -10,8 +10,7 @@ internal partial class Module1
 		*(sbyte*)((nint)c + 192L) = 1;
 		ButtonMapping* ptr = (ButtonMapping*)c;
 		ControllerMapping* ptr2 = (ControllerMapping*)((nint)c + 56L);
-		ControllerMapping* ptr3 = ptr2;
-		if ((nint)c != (nint)ptr3)
+		if ((nint)c != (nint)ptr2)
 		{
 			do
 			{
@@ -19,12 +18,11 @@ internal partial class Module1
 				*(int*)((nint)ptr + 4L) = 0;
 				ptr = (ButtonMapping*)((nint)ptr + 8L);
 			}
-			while ((nint)ptr != (nint)ptr3);
+			while ((nint)ptr != (nint)ptr2);
 		}
 		AxisMapping* ptr4 = (AxisMapping*)ptr2;
 		ControllerMapping* ptr5 = (ControllerMapping*)((nint)c + 104L);
-		ControllerMapping* ptr6 = ptr5;
-		if ((nint)ptr4 != (nint)ptr6)
+		if ((nint)ptr4 != (nint)ptr5)
 		{
 			do
 			{
@@ -32,7 +30,7 @@ internal partial class Module1
 				*(int*)((nint)ptr4 + 4L) = 0;
 				ptr4 = (AxisMapping*)((nint)ptr4 + 16L);
 			}
-			while ((nint)ptr4 != (nint)ptr6);
+			while ((nint)ptr4 != (nint)ptr5);
 		}
 		AxisMapping* ptr7 = (AxisMapping*)ptr5;
 		AxisMapping* ptr8 = (AxisMapping*)((nint)c + 152L);
@@ -1015,7 +1013,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool CharEqual(sbyte* _Left, sbyte* _Right)
 	{
-		return (byte)((*_Left == *_Right) ? 1u : 0u) != 0;
+		return *_Left == *_Right;
 	}
 
 	internal unsafe static int fum(int* _Meta)
@@ -1048,7 +1046,7 @@ internal partial class Module1
 		ControllerMapping* ptr = (ControllerMapping*)c;
 		do
 		{
-			ConstructControllerMapping((ControllerMapping*)ptr);
+			ConstructControllerMapping(ptr);
 			ptr = (ControllerMapping*)((nint)ptr + sizeof(ControllerMapping));
 			num--;
 		}
@@ -1062,7 +1060,7 @@ internal partial class Module1
 			do
 			{
 				*(float*)num3 = 0f;
-				num3 = (nint)num3 + 4;
+				num3 += 4;
 				num4--;
 			}
 			while (num4 > 0);
