@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Xunit;
 
-// The rules under the jobs: Module1's axis and button writes and the std::string that carries a file name.
+// Module1's axis and button writes and the std::string that carries a file name.
 public unsafe class RuleTests
 {
     private static int Axis(JoystickState* states, int joystick, int axis)

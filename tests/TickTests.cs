@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using My05HydraReading;
 using Xunit;
 
-// The main job: each timer tick reads both controllers through the Sixense stand-in and writes the bound buttons
+// Each timer tick reads both controllers through the Sixense stand-in and writes the bound buttons
 // and axes into the PPJoy stand-in's joysticks.
 public class TickTests
 {

@@ -2,7 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
-// The window's own jobs: bindings, switching controller, update interval, save and load.
+// The window's controls: bindings, switching controller, update interval, save and load.
 public unsafe class WindowTests
 {
     [Fact]
