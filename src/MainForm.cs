@@ -1400,7 +1400,10 @@ namespace My05HydraReading
 
         private void OnAboutClicked(object sender, System.EventArgs e)
         {
-            new AboutForm().ShowDialog();
+            using (AboutForm about = new AboutForm())
+            {
+                about.ShowDialog();
+            }
         }
 
         private void SelectedControllerChanged(object sender, System.EventArgs e)
@@ -1583,9 +1586,11 @@ namespace My05HydraReading
 
         private void OnSetOriginClicked(object sender, System.EventArgs e)
         {
-            mSetOriginForm = new SetOriginForm();
-            mSetOriginForm.FormClosed += new System.Windows.Forms.FormClosedEventHandler(OnSetOriginClosed);
-            mSetOriginForm.ShowDialog();
+            using (mSetOriginForm = new SetOriginForm())
+            {
+                mSetOriginForm.FormClosed += new System.Windows.Forms.FormClosedEventHandler(OnSetOriginClosed);
+                mSetOriginForm.ShowDialog();
+            }
         }
 
         private void OnSetOriginClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)

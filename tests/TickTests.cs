@@ -125,9 +125,12 @@ public class TickTests
         {
             w.Select("mAxisXJoy", 1);
             w.State(Window.Controller(1, x: 50, buttons: 64), Right);
+            SetOriginForm origin = null;
             w.Form.BeginInvoke(new Action(() => w.Call("OnSetOriginClicked", w.Form, EventArgs.Empty)));
+            w.Form.BeginInvoke(new Action(() => origin = w.Get<SetOriginForm>("mSetOriginForm")));
             Application.DoEvents();
             Assert.Null(w.Get<SetOriginForm>("mSetOriginForm"));
+            Assert.True(origin.IsDisposed);
             w.State(Window.Controller(1, x: 50), Right);
             Assert.Equal(16384, Window.Axis(w.Tick(1), 0));
             w.State(Window.Controller(1, x: 100), Right);

@@ -1,8 +1,11 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using My05HydraReading;
 using Xunit;
 
-// The window's controls: bindings, switching controller, update interval, save and load.
+// The window's controls: bindings, switching controller, update interval, save and load, About.
 public unsafe class WindowTests
 {
     [Fact]
@@ -94,6 +97,19 @@ public unsafe class WindowTests
             Assert.Equal(3, w.Mapping(0)->Button2Joystick);
             Assert.Equal(4, w.Get<ComboBox>("mButton2Joy").SelectedIndex);
             Assert.False(w.SaveOrLoad("SaveSettings", Path.Combine(w.Folder, "no such folder", "y")));
+        }
+    }
+
+    [Fact]
+    public void AboutIsDisposedOnceClosed()
+    {
+        using (Window w = new Window())
+        {
+            AboutForm about = null;
+            w.Form.BeginInvoke(new Action(() => w.Call("OnAboutClicked", w.Form, EventArgs.Empty)));
+            w.Form.BeginInvoke(new Action(() => (about = Application.OpenForms.OfType<AboutForm>().Single()).Close()));
+            Application.DoEvents();
+            Assert.True(about.IsDisposed);
         }
     }
 }
